@@ -334,7 +334,7 @@ namespace QuizGameBase
     public enum PARAMICONLIST
     {
         /// <summary>
-        /// Ability order here differs from PARAM_KIND and GameParamHeader, so convert by name, not
+        /// Ability order here differs from PARAM_KIND and CharPlamType, so convert by name, not
         /// by number.
         /// </summary>
         ICO_MAG =    0,
@@ -464,31 +464,31 @@ namespace QuizGameBase
     /// <summary>
     /// セーブデータのパラメータ格納位置
     /// </summary>
-    public enum GameParamHeader
+    public enum CharPlamType
     {
-        MaxHP = 0,
-        NowHP = 1,
-        Level = 2,
+        MaxHp = 0,
+        NowLife = 1,
+        Lebel = 2,
         Exp = 3,
         Gold = 4,
         Mag = 5,
         Int = 6,
         Tec = 7,
-        Ide = 8,
+        Inde = 8,
         Taf = 9,
-        Skill1 = 10,
-        Skill2 = 11,
-        Skill3 = 12,
-        Place = 13,
-        SkillMasteryStart = 14,
+        SkillID0 = 10,
+        SkillID1 = 11,
+        SkillID2 = 12,
+        NowPosition = 13,
+        MasteryMagPure = 14,
         /// <summary>
         /// 32 mastery entries would fill 14 to 45, yet End is 46 and the total count is 47.
         /// </summary>
-        SkillMasteryEnd = 46,
+        MasteryEtceOther = 46,
         /// <summary>
         /// Total number of parameter entries in one save record.
         /// </summary>
-        PARAM_MAXMIZE = 47,
+        MAX = 47,
     }
     #endregion
     #region クイズデータ読込のenum
@@ -564,9 +564,136 @@ namespace QuizGameBase
     /// </summary>
     public enum FlexType
     {
-        Stop = 0,
-        Random = 1,
+        Fixed = 0,
+        Flex = 1,
         Shift = 2,
+    }
+    /// <summary>
+    /// 戦闘背景（バトルイベントのP1）
+    /// </summary>
+    public enum StageListNum
+    {
+        Plane = 0,
+        Plane2 = 1,
+        Town = 2,
+        Forest = 3,
+        Plane3 = 4,
+        Cave = 5,
+        Mount = 6,
+        StarCave = 7,
+        MountHigh = 8,
+        MountTop = 9,
+    }
+    /// <summary>
+    /// 技の属性（SkillBase.Category）
+    /// </summary>
+    public class ELEMENT
+    {
+        public const int None = 0;
+        public const int Red = 1;
+        public const int Yellow = 2;
+    }
+    /// <summary>
+    /// クイズの難易度（QuizData.Difficulity）
+    /// </summary>
+    public class Difficulity
+    {
+        public const int NORMAL = (int)AttackMode.Normal;
+    }
+    /// <summary>
+    /// 汎用の数値
+    /// </summary>
+    public class CommonConst
+    {
+        public const int INT_ZERO = 0;
+        public const int INT_ONE = 1;
+    }
+    /// <summary>
+    /// 技のリソース番号とエフェクト番号（EffectFactoryの番号）
+    /// </summary>
+    public class SKILLLIST
+    {
+        public enum SKILLICON
+        {
+            SICON_SWORD_ATTACK_HERO_PHY = 0,
+            SICON_MG_FIRE = 1,
+            SICON_USER_SKILL = 2,
+            SICON_DIAMONDDUST = 3,
+            SICON_MISS = 4,
+            SICON_RECOVER = 5,
+            SICON_SWORD_ATTACK_HERO_FIRE = 6,
+            SICON_MONSTER_PHYSICAL_RANGE = 7,
+            SICON_SWORD_ATTACK_HERO_WIND = 8,
+            SICON_INSTRUMENT_PUREA = 9,
+            SICON_INSTRUMENT_PUREB = 10,
+            SICON_MONSTER_PHYSICAL_NEAR = 11,
+            SICON_GIGA_THUNDBOLT = 12,
+            SICON_SWORD_ATTACK_HERO_CURSE = 13,
+            SICON_HEAL_EFFECT = 14,
+            SICON_REVERSEARMOUR = 15,
+            SICON_BOW_ARROW = 16,
+            SICON_DISTORTION = 17,
+            SICON_CROAKING_SKIN = 18,
+            SICON_INSTRUMENT_BROKEN = 19,
+            SICON_CURE_POISON = 20,
+            SICON_EARTH_CRUSH = 21,
+            SICON_MONSTER_WIND = 22,
+            SICON_INSTRUMENT_BEye = 23,
+            SICON_INSTRUMENT_PEACE = 24,
+            SICON_INSTRUMENT_MGFIRE = 25,
+            SICON_POISON_CLOUD = 26,
+            SICON_ADMIRE = 27,
+            SICON_REST = 28,
+            SICON_LIFE_DRAIN = 29,
+            SICON_MONSTER_MAGIC_FIRE = 30,
+            SICON_ORIGIN = 31,
+            SICON_ETERNAL_SANCTUARY = 32,
+            SICON_INSTRUMENT_SPEED = 33,
+            SICON_MEGA_REVERSE = 34,
+            SICON_ONLYONE = 35,
+            SICON_RING_L = 36,
+            SICON_PREEMPTION = 37,
+            SICON_DESTROY = 38,
+            SICON_INSTRUMENT_REVERSE_MAGS = 39,
+            SICON_SWORD_ATTACK_HERO_ICE = 40,
+            SICON_INSTRUMENT_REVERSE_PHY = 41,
+            SICON_SLOW = 42,
+            SICON_WINDREVIVE = 43,
+            SICON_INSTRUMENT_WIND = 44,
+            SICON_INSTRUMENT_HOLY_PHY = 45,
+            SICON_INSTRUMENT_REVERSE_MAG = 46,
+            SICON_MYSTERY_MAGIC = 47,
+            SICON_INSTRUMENT_CURSE = 48,
+            SICON_ASSASSIN = 49,
+            SICON_INSTRUMENT_MEMORIZE = 50,
+            SICON_ALIVE = 52,
+            SICON_MONSTER_FIRE_BRUSH = 53,
+            SICON_SWORD_ATTACK_HERO_WIND_LIGHT = 54,
+            SICON_ARSONIST = 55,
+            SICON_INSTRUMENT_HOLY_MAG = 56,
+            SICON_SWORD_ATTACK_HERO_DARK = 57,
+            SICON_GOLD_DUNGEON = 58,
+            SICON_BELL_MAG_HOLY = 59,
+            SICON_EARTH_AVALANCE = 60,
+            SICON_INSTRUMENT_FATAL = 61,
+            SICON_MAGITEC_VAMPIRE = 62,
+            SICON_PRESIDENT = 63,
+            SICON_BELL_PHY_HOLY = 64,
+            SICON_GREAT_RECOVER = 65,
+            SICON_REVERSE_DUNGEON = 66,
+            SICON_PASS = 67,
+            SICON_FIRE_BRUSH = 68,
+        }
+    }
+    /// <summary>
+    /// 特別な働きをする技のID
+    /// </summary>
+    public enum SKILL_KIND
+    {
+        /// <summary>
+        /// 正解に印が出る技（オンリーワン）
+        /// </summary>
+        FIV_MARK = 15,
     }
     #endregion
     #region キャラ用のenum
@@ -602,6 +729,13 @@ namespace QuizGameBase
         Earth = 4,
     };
     /// <summary>
+    /// 印を出す防具（CharParameter.ProtectKind）
+    /// </summary>
+    public enum PROTECTKIND
+    {
+        PROTECT_WHITECLOAK = (int)Protect.Moon,
+    }
+    /// <summary>
     /// 装備アイテムスロットの印情報
     /// </summary>
     public enum EquipSelectMode
@@ -614,6 +748,36 @@ namespace QuizGameBase
     }
     #endregion
     #region メッセージ用のenum
+    /// <summary>
+    /// WORDS.bmpの文字コード（数字）
+    /// </summary>
+    public enum PartsBasic
+    {
+        Width0 = 2400,
+        Width1 = 2401,
+        Width2 = 2402,
+        Width3 = 2403,
+        Width4 = 2404,
+        Width5 = 2500,
+        Width6 = 2501,
+        Width7 = 2502,
+        Width8 = 2503,
+        Width9 = 2504,
+    }
+    /// <summary>
+    /// 文字列中の制御コード
+    /// </summary>
+    public enum Command
+    {
+        Linefeed = 3444,
+    }
+    /// <summary>
+    /// 透過色のパレット番号
+    /// </summary>
+    public enum PIXEL
+    {
+        IMAGETAG = 2,
+    }
     /// <summary>
     /// システムデータの参照時の戻り値
     /// </summary>
@@ -648,7 +812,7 @@ namespace QuizGameBase
     /// </summary>
     public enum EffectWorkFlow
     {
-        EffectDisp = 0,
+        Effect = 0,
         DamageDisp = 1,
         FinMode = 2,
     }

@@ -351,7 +351,7 @@ namespace QuizGameBase
         public int GetMastery(int index)
         {
             // Mastery holds 32 entries; the save layout gives them positions 14 through 46 of
-            // GameParamHeader.
+            // CharPlamType.
             if (0 > index || index >= 32)
             {
                 return 0;       //範囲外のインデックスは無視（０を返す）

@@ -191,7 +191,7 @@ namespace QuizGameBase {
 			DrawUnderLine(bmpBack, 16, 142, 4);
 			DrawParamIcon(bmpBack, 16, 112, PARAMICONLIST.ICO_NAME);
 			int[] iname = new int[] { 105, 409, 905 };
-			FieldModeMain.DrawChar(bmpBack, iname, 56, 120);
+			DrawChar(bmpBack, iname, 56, 120);
 
 			DrawUnderLine(bmpBack, 320, 142, 6);
 			DrawParamIcon(bmpBack, 320, 112, PARAMICONLIST.ICO_GOLD);

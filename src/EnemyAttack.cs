@@ -63,11 +63,11 @@ namespace QuizGameBase
 
 		public void SelectAttack()
 		{
-			if (this._AttackType == QuizGameBase.FlexType.Fix)
+			if (this._AttackType == QuizGameBase.FlexType.Fixed)
 			{
 				this._NowAttack = this._MaxAttack;
 			}
-			else if (this._AttackType == QuizGameBase.FlexType.Random)
+			else if (this._AttackType == QuizGameBase.FlexType.Flex)
 			{
 				// Random.Next(num) excludes num, so the result lies in [Min, Max-1] and Max is
 				// never reached; Max equal to Min gives Min, and Max below Min throws.

@@ -1402,7 +1402,7 @@ namespace QuizGameBase
 
             Point pStatePoint = new Point();
 
-            for (int i = 0; i < (int)BattleState.ALL_VALUE; i++)
+            for (int i = 0; i < (int)BattleState.STATE_MAXMIZE; i++)
             {
                 if (cpal.GetState((BattleState)i) > 0)
                 {
@@ -1431,7 +1431,7 @@ namespace QuizGameBase
 
             Point pStatePoint = new Point();
 
-            for (int i = 0; i < (int)BattleState.ALL_VALUE; i++)
+            for (int i = 0; i < (int)BattleState.STATE_MAXMIZE; i++)
             {
                 if (cpal.GetState((BattleState)i) > 0)
                 {

@@ -235,9 +235,9 @@ namespace QuizGameBase
 				}
 				if (sec == EffectWorkFlow.Effect)
 				{
-					// Only None and Burn deal HP damage here. Any other state skips the damage
+					// Only Poison and Burn deal HP damage here. Any other state skips the damage
 					// display.
-					if (bsEffect == BattleState.None)
+					if (bsEffect == BattleState.Poison)
 					{
 						Damage = GetDamage();
 						sec = EffectWorkFlow.DamageDisp;

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
-using Enterbrain.RGSS2;
 
-using UtilityRGSS2;
 
 namespace QuizGameBase
 {
