@@ -125,12 +125,12 @@ namespace QuizGameBase
                 return;
             }
 
-            Rectangle rectBase = new Rectangle(0, 0, bmpBase.Width, bmpBase.Height);
-            Rectangle rectSrc = new Rectangle(0, 0, this.bmpImage.Width, this.bmpImage.Height);
+            Rectangle rectBase = new Rectangle(intBaseX, intBaseY, intWidth, intHeight);
+            Rectangle rectSrc = new Rectangle(intSrcX, intSrcY, intWidth, intHeight);
 
             
-            // The whole of both bitmaps is locked as 8bpp, so each byte is one palette index and X
-            // is a byte offset.
+            // Only the copied rectangles are locked, as 8bpp, so each byte is one palette index and
+            // Scan0 is the rectangle's top-left pixel.
             BitmapData bmpData = bmpBase.LockBits(rectBase, ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed);
             BitmapData sorData = this.bmpImage.LockBits(rectSrc, ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed);
 
@@ -146,10 +146,8 @@ namespace QuizGameBase
             for (int Y = 0; Y < intHeight; Y++)
             {
                 // Stride is used for every row because rows can be padded past the width.
-                bmpLine = bmpAddress + ((intBaseY + Y) * bmpStride);
-                bmpLine += intBaseX;
-                sorLine = sorAddress + ((intSrcY + Y) * sorStride);
-                sorLine += intSrcX;
+                bmpLine = bmpAddress + (Y * bmpStride);
+                sorLine = sorAddress + (Y * sorStride);
                 for (int X = 0; X < intWidth; X++)
                 {
                     *bmpLine = *sorLine;
@@ -201,8 +199,8 @@ namespace QuizGameBase
             intWidth = retClip.Width;
             intHeight = retClip.Height;
 
-            Rectangle rectBase = new Rectangle(0, 0, bmpBase.Width, bmpBase.Height);
-            Rectangle rectSrc = new Rectangle(0, 0, this.bmpImage.Width, this.bmpImage.Height);
+            Rectangle rectBase = new Rectangle(intBaseX, intBaseY, intWidth, intHeight);
+            Rectangle rectSrc = new Rectangle(intSrcX, intSrcY, intWidth, intHeight);
             
             
             BitmapData bmpData = bmpBase.LockBits(rectBase, ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed);
@@ -219,10 +217,8 @@ namespace QuizGameBase
 
             for (int Y = 0; Y < intHeight; Y++)
             {
-                bmpLine = bmpAddress + ((intBaseY + Y) * bmpStride);
-                bmpLine += intBaseX;
-                sorLine = sorAddress + ((intSrcY + Y) * sorStride);
-                sorLine += intSrcX;
+                bmpLine = bmpAddress + (Y * bmpStride);
+                sorLine = sorAddress + (Y * sorStride);
                 for (int X = 0; X < intWidth; X++)
                 {
                     // Pixels equal to the mask index are skipped, so the background shows through.

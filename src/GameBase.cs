@@ -88,7 +88,7 @@ namespace QuizGameBase
 			// "\\Res\\WORDS.bmp".
 			string strRoot = Path.GetDirectoryName(Application.ExecutablePath);
 			st.Append(strRoot);
-			st.Append(strGet);
+			st.Append(strGet.Replace('\\', Path.DirectorySeparatorChar));
 			return st.ToString();
 		}
 		#endregion protected string GetFilePath(string strGet)

@@ -442,7 +442,7 @@ namespace QuizGameBase
             // palette is kept.
             string TempPath = Path.GetDirectoryName(Application.ExecutablePath);
             fn.Append(TempPath);
-            fn.Append(STR_TITLE);
+            fn.Append(STR_TITLE.Replace('\\', Path.DirectorySeparatorChar));
 
             if (!File.Exists(fn.ToString()))
             {

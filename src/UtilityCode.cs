@@ -132,7 +132,7 @@ namespace QuizGameBase
 			sb.Append( fname );
 			// Plain concatenation with no separator added, so strGet must begin with a backslash,
 			// as the map names do.
-			sb.Append( strGet );
+			sb.Append( strGet.Replace( '\\' , Path.DirectorySeparatorChar ) );
 
 			return sb.ToString();
 		}

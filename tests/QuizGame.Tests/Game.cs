@@ -1,0 +1,57 @@
+using System.Drawing;
+using QuizGameBase;
+using Xunit;
+
+[assembly: CollectionBehavior(CollectionBehavior.CollectionPerAssembly)]
+
+namespace QuizGame.Tests
+{
+    /// <summary>
+    /// Drives the game modes the way Proguram.Main does: Action, Move, Draw, then
+    /// ModeFactry.Create for the next mode. Each frame counts Proguram.FRAME_RATE milliseconds.
+    /// </summary>
+    public class Game
+    {
+        public GameBase Mode;
+        public GamePalam Gpal;
+        public bool Ended;
+        readonly UserInterface ui = new UserInterface();
+        readonly Graphics screen = Graphics.FromImage(new Bitmap(640, 480));
+
+        public Game(GameModeCode start = GameModeCode.MODE_TITLE, GamePalam gpal = null)
+        {
+            Gpal = gpal ?? new GamePalam();
+            Mode = ModeFactry.Create(start, Gpal);
+        }
+
+        public void Frame()
+        {
+            Mode.Action(ui);
+            Mode.gpal.PastTime = Proguram.FRAME_RATE;
+            Mode.Move();
+            Mode.Draw(screen, out Bitmap drawn);
+            drawn.Dispose();
+            if (Mode.blChangeFlag)
+            {
+                Gpal = Mode.gpal;
+                Mode = ModeFactry.Create(Mode.gmNextMode, Gpal);
+                Ended = Mode == null;
+            }
+            ui.ClearInput(false);
+        }
+
+        public void Click(int x, int y, bool right = false)
+        {
+            ui.MousePoint = new Point(x, y);
+            if (right) ui.RightClick = true; else ui.LeftClick = true;
+            Frame();
+        }
+
+        /// <summary>Runs frames until the mode is of type T; fails after the given count.</summary>
+        public T RunUntil<T>(int maxFrames = 2000) where T : GameBase
+        {
+            for (int i = 0; i < maxFrames && !(Mode is T); i++) Frame();
+            return Assert.IsAssignableFrom<T>(Mode);
+        }
+    }
+}
