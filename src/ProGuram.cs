@@ -481,7 +481,7 @@ namespace QuizGameBase {
                 value += 10;
                 gpal.EnemyParam.SetState(BattleState.Sheild, value);
             }
-            return BattleState.Charge;
+            return BattleState.Sheild;
         }
         //3
         private static BattleState ShieldNo3(bool isHeroTurn, GamePalam gpal) {
@@ -495,7 +495,7 @@ namespace QuizGameBase {
                 value += 60;
                 gpal.EnemyParam.SetState(BattleState.Sheild, value);
             }
-            return BattleState.Charge;
+            return BattleState.Sheild;
         }
 
         /// <summary>

@@ -960,7 +960,7 @@ namespace QuizGameBase {
                     intXPos = RESULT_DRAW_4TH_X;
                     intYPos = RESULT_DRAW_4TH_Y;
                     break;
-                case 5:
+                case 6:
                     intXPos = RESULT_DRAW_TIMEUP_X;
                     intYPos = RESULT_DRAW_TIMEUP_Y;
                     bmpParts.bmpCopy(bmpBack, RESULT_START_TIMEUP_PICX,

@@ -226,10 +226,10 @@ namespace QuizGameBase
 			// The pattern is indexed by cell, one cell for each 4 position units.
 			bool[] paralyzes = gpal.GetParalyzePattern();
 			//マスごとの大きさを４個賭け算している。
-			int intSelectPos = Pos / (16 / 4);
+			int intSelectPos = System.Math.Min( Pos / (16 / 4) , paralyzes.Length - 1 );
 
-			// Example: Pos 13 gives index 3. Pos past the pattern length throws
-			// IndexOutOfRangeException.
+			// Example: Pos 13 gives index 3. The end of the gauge, Pos 100 (time ran out), reads
+			// the last of the 25 cells.
 			return paralyzes[ intSelectPos ];
 		}
 
@@ -243,8 +243,8 @@ namespace QuizGameBase
 		{
 			bool[] acids = Util.GetAcidPattern( gpal.AcidPattern );
 			//マスごとの大きさを４個賭け算している。
-			int intSelectPos = Pos / ( 16 / 4 );
-			// Same cell mapping as ParalyzeCheck: Pos 8 reads index 2.
+			int intSelectPos = System.Math.Min( Pos / ( 16 / 4 ) , acids.Length - 1 );
+			// Same cell mapping as ParalyzeCheck: Pos 8 reads index 2, Pos 100 the last cell.
 			return acids[ intSelectPos ];
 		}
 

@@ -15,11 +15,15 @@ namespace QuizGame.Tests
         public GameBase Mode;
         public GamePalam Gpal;
         public bool Ended;
+        /// <summary>The bitmap the last Draw handed back.</summary>
+        public Bitmap LastFrame;
         readonly UserInterface ui = new UserInterface();
-        readonly Graphics screen = Graphics.FromImage(new Bitmap(640, 480));
+        readonly Bitmap window = new Bitmap(640, 480);
+        readonly Graphics screen;
 
         public Game(GameModeCode start = GameModeCode.MODE_TITLE, GamePalam gpal = null)
         {
+            screen = Graphics.FromImage(window);
             Gpal = gpal ?? new GamePalam();
             Mode = ModeFactry.Create(start, Gpal);
         }
@@ -29,8 +33,8 @@ namespace QuizGame.Tests
             Mode.Action(ui);
             Mode.gpal.PastTime = Proguram.FRAME_RATE;
             Mode.Move();
-            Mode.Draw(screen, out Bitmap drawn);
-            drawn.Dispose();
+            LastFrame?.Dispose();
+            Mode.Draw(screen, out LastFrame);
             if (Mode.blChangeFlag)
             {
                 Gpal = Mode.gpal;
