@@ -1,7 +1,5 @@
-using System;
 using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using QuizGameBase;
 using Xunit;
 
@@ -103,16 +101,9 @@ namespace QuizGame.Tests
         [Fact]
         public void TimeOut_CountsAsAWrongAnswerAndShowsTheTimeUpPanel()
         {
-            // A Parts sheet whose time-up panel (0,288,256x64) has its own colour, 7.
-            string parts = UtilityCode.GetFilePath(@"\Res\Parts.bmp");
-            byte[] shipped = File.ReadAllBytes(parts);
-            try
+            // The time-up panel of the Parts sheet (0,288,256x64) gets its own colour, 7.
+            using (Game.Paint("Parts.bmp", 7, new Rectangle(0, 288, 256, 64)))
             {
-                using (Bitmap sheet = new Bitmap(new MemoryStream(shipped)))
-                {
-                    UtilityCode.RectDraw8bitbmp(sheet, 7, 0, 288, 256, 64);
-                    sheet.Save(parts);
-                }
                 Game game = StartBattle();
                 game.Click(300, 300, right: true);  // haste: the gauge runs twice as fast
                 for (int frames = 0; !(game.Mode is QuizModeAns); frames++)
@@ -126,11 +117,7 @@ namespace QuizGame.Tests
                 Assert.IsType<QuizBattle>(game.Mode);
                 Assert.True(game.Gpal.IsEnemyTurn);
                 game.Frame();
-                Assert.Equal(7, PixelIndex(game.LastFrame, 140, 400));
-            }
-            finally
-            {
-                File.WriteAllBytes(parts, shipped);
+                Assert.Equal(7, game.PixelIndex(140, 400));
             }
         }
 
@@ -150,12 +137,6 @@ namespace QuizGame.Tests
             Assert.IsType<QuizMode>(game.Mode);
             Assert.Equal(hero.MaxHp - Util.GetStateDamage(BattleState.Poison, true, game.Gpal), hero.NowHp);
             Assert.True(hero.NowHp < hero.MaxHp);
-        }
-
-        static int PixelIndex(Bitmap frame, int x, int y)
-        {
-            Color c = frame.GetPixel(x, y);
-            return Array.IndexOf(frame.Palette.Entries, c);
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.IO;
 using QuizGameBase;
 using Xunit;
 
@@ -56,6 +58,36 @@ namespace QuizGame.Tests
         {
             for (int i = 0; i < maxFrames && !(Mode is T); i++) Frame();
             return Assert.IsAssignableFrom<T>(Mode);
+        }
+
+        /// <summary>
+        /// Paints an area of a shipped placeholder image (next to the test exe) with its own
+        /// palette index, so that a test can see where the game draws it; Dispose puts the
+        /// shipped file back.
+        /// </summary>
+        public static IDisposable Paint(string image, int index, Rectangle area)
+        {
+            string path = UtilityCode.GetFilePath(@"\Res\" + image);
+            byte[] shipped = File.ReadAllBytes(path);
+            using (Bitmap sheet = new Bitmap(new MemoryStream(shipped)))
+            {
+                UtilityCode.RectDraw8bitbmp(sheet, index, area);
+                sheet.Save(path);
+            }
+            return new Restore(() => File.WriteAllBytes(path, shipped));
+        }
+
+        /// <summary>The palette index of a pixel of a drawn frame.</summary>
+        public int PixelIndex(int x, int y)
+        {
+            return Array.IndexOf(LastFrame.Palette.Entries, LastFrame.GetPixel(x, y));
+        }
+
+        class Restore : IDisposable
+        {
+            readonly Action undo;
+            public Restore(Action undo) { this.undo = undo; }
+            public void Dispose() { undo(); }
         }
     }
 }

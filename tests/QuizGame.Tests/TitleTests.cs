@@ -16,6 +16,12 @@ namespace QuizGame.Tests
         }
 
         [Fact]
+        public void Check_FindsEveryListedFileInTheShippedSet()
+        {
+            Assert.True(FileChecker.FileCheck());
+        }
+
+        [Fact]
         public void Title_Load_GoesToTheLoadScreen()
         {
             Game game = new Game();
