@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 
-
-
 namespace QuizGameBase
 {
 public class SaveMode: FieldModeMain

@@ -23,11 +23,12 @@ namespace QuizGame.Tests
         readonly Bitmap window = new Bitmap(640, 480);
         readonly Graphics screen;
 
-        public Game(GameModeCode start = GameModeCode.MODE_TITLE, GamePalam gpal = null)
+        /// <summary>A new GamePalam on the title screen, as Proguram.Main starts.</summary>
+        public Game()
         {
             screen = Graphics.FromImage(window);
-            Gpal = gpal ?? new GamePalam();
-            Mode = ModeFactry.Create(start, Gpal);
+            Gpal = new GamePalam();
+            Mode = ModeFactry.Create(GameModeCode.MODE_TITLE, Gpal);
         }
 
         public void Frame()
@@ -54,7 +55,7 @@ namespace QuizGame.Tests
         }
 
         /// <summary>Runs frames until the mode is of type T; fails after the given count.</summary>
-        public T RunUntil<T>(int maxFrames = 2000) where T : GameBase
+        public T RunUntil<T>(int maxFrames) where T : GameBase
         {
             for (int i = 0; i < maxFrames && !(Mode is T); i++) Frame();
             return Assert.IsAssignableFrom<T>(Mode);
