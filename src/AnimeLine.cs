@@ -17,9 +17,9 @@ namespace QuizGameBase
 		public override Point GetPoint()
 		{
 			Point point = base.GetPoint();
-			// Integer division comes before the multiply, so any remainder is lost: a 100-px move
-			// over 3 frames steps 33 at a time and never reaches the end point.
-			return new Point(point.X + (this.ptEnd.X - point.X) / base.Frames * base.NowFrame, point.Y + (this.ptEnd.Y - point.Y) / base.Frames * base.NowFrame);
+			// The multiply comes before the integer division, so a move shorter than its frame
+			// count still advances: 2 px over 4 frames is 1 px at frame 2.
+			return new Point(point.X + (this.ptEnd.X - point.X) * base.NowFrame / base.Frames, point.Y + (this.ptEnd.Y - point.Y) * base.NowFrame / base.Frames);
 		}
 	}
 }

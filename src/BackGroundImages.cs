@@ -259,8 +259,7 @@ namespace QuizGameBase
             fieldSlideObjects[0] = new AnimeSlid(rectBattle, fieldStayObjects[0], new Point(0, rectBattle.Top), new Point(5, 0), 20);
             fieldSlideObjects[1] = new AnimeSlid(rectBattle, fieldStayObjects[2], new Point(480, rectBattle.Top + 40), new Point(5, 0), 20);
             fieldSlideObjects[2] = new AnimeSlid(rectBattle, fieldStayObjects[2], new Point(200, rectBattle.Top + 10), new Point(5, 0), 20);
-            // Slide 3 uses slot 0. However, DrawTownBackObj draws its fourth copy at slide 0's
-            // position, so slide 3's own movement never shows.
+            // Slide 3 uses slot 0, like slide 0, at its own position.
             fieldSlideObjects[3] = new AnimeSlid(rectBattle, fieldStayObjects[0], new Point(320, rectBattle.Top + 30), new Point(5, 0), 20);
         }
         
@@ -662,8 +661,7 @@ namespace QuizGameBase
         }
 
         /// <summary>
-        /// The fourth copy reuses slide 0's position but takes slide 3's picture, so it lands on
-        /// top of the first cloud.
+        /// Each of the four slides is drawn at its own position with its own picture.
         /// </summary>
         private void DrawTownBackObj(Bitmap bmpBack)
         {
@@ -671,7 +669,7 @@ namespace QuizGameBase
             Point[] slidePoint = new Point[] {  fieldSlideObjects[0].StartPoint,
                                                 fieldSlideObjects[1].StartPoint,
                                                 fieldSlideObjects[2].StartPoint,
-                                                fieldSlideObjects[0].StartPoint};
+                                                fieldSlideObjects[3].StartPoint};
 
             for (int i = 0; i < slidePoint.Length; i++)
             {

@@ -106,21 +106,21 @@ namespace QuizGameBase
         /// <param name="intHeight">高さ</param>
         public unsafe void bmpCopy(Bitmap bmpBase, int intBaseX, int intBaseY, int intSrcX, int intSrcY, int intWidth, int intHeight)
         {
-            // When the source or destination goes past the right or bottom edge, nothing is drawn
-            // at all; there is no clipping. Negative coordinates are not checked.
-            if (intBaseY + intHeight > bmpBase.Height)
+            // When the source or destination goes past any edge, nothing is drawn at all; there
+            // is no clipping.
+            if (intBaseY < 0 || intBaseY + intHeight > bmpBase.Height)
             {
                 return;
             }
-            if (intBaseX + intWidth > bmpBase.Width)
+            if (intBaseX < 0 || intBaseX + intWidth > bmpBase.Width)
             {
                 return;
             }
-            if (intSrcX + intWidth > this.bmpImage.Width)
+            if (intSrcX < 0 || intSrcX + intWidth > this.bmpImage.Width)
             {
                 return;
             }
-            if (intSrcY + intHeight > this.bmpImage.Height)
+            if (intSrcY < 0 || intSrcY + intHeight > this.bmpImage.Height)
             {
                 return;
             }
@@ -184,14 +184,14 @@ namespace QuizGameBase
                 return;
             }
             // When clipped on the left or top, the source start moves by the part that was cut: x
-            // -10 with width 48 gives a clip width of 38, so the source moves right by 10.
+            // -10 moves the source right by 10, whatever is cut on the far side.
             if (intBaseX < retClip.Left)
             {
-                intSrcX = intSrcX + (intWidth - retClip.Width);
+                intSrcX = intSrcX + (retClip.Left - intBaseX);
             }
             if (intBaseY < retClip.Top)
             {
-                intSrcY = intSrcY + (intHeight - retClip.Height);
+                intSrcY = intSrcY + (retClip.Top - intBaseY);
             }
             // From here on, only the visible part is copied.
             intBaseX = retClip.Left;

@@ -24,7 +24,7 @@ namespace QuizGameBase
 		{
 			get
 			{
-				AnimeStay animeStay = this.asEffects[this.intNowPlayObj] as AnimeStay;
+				AnimeStay animeStay = (this.intNowPlayObj < this.asEffects.Count ? this.asEffects[this.intNowPlayObj] : null) as AnimeStay;
 				if (animeStay != null)
 				{
 					return animeStay.GetPoint();
@@ -37,7 +37,7 @@ namespace QuizGameBase
 		{
 			get
 			{
-				AnimeStay animeStay = this.asEffects[this.intNowPlayObj] as AnimeStay;
+				AnimeStay animeStay = (this.intNowPlayObj < this.asEffects.Count ? this.asEffects[this.intNowPlayObj] : null) as AnimeStay;
 				if (animeStay != null)
 				{
 					return animeStay.AnimePicture;

@@ -251,8 +251,7 @@ namespace QuizGameBase
 			int y = 0;
 			switch (ptNow)
 			{
-				// Sun and Earth read the same cell, (256, 384). Moon is at 288 and Star at 320 on
-				// the same row.
+				// Sun is at (256, 384); Moon at 288, Star at 320 and Earth at 352 on the same row.
 				case Protect.Sun:
 				{
 					x = FieldModeMain.PARTS_WINDOWCLICK_STARTX;
@@ -273,7 +272,7 @@ namespace QuizGameBase
 				}
 				case Protect.Earth:
 				{
-					x = FieldModeMain.PARTS_WINDOWCLICK_STARTX;
+					x = FieldModeMain.PARTS_WINDOW_STARTX + FieldModeMain.SIZE_WINDOW_X * 11;
 					y = FieldModeMain.PARTS_WINDOW_STARTY + FieldModeMain.SIZE_WINDOW_Y * 12;
 					break;
 				}

@@ -779,9 +779,8 @@ namespace QuizGameBase {
         }
 
         /// <summary>
-        /// With a frame rate of 0, AnimePlay first decrements the counter to -1, so the count never
-        /// hits 0 and the frame never advances until SetStart or SetAnimeData gives it a positive
-        /// rate.
+        /// The counter starts at 0, so the first AnimePlay after SetAnimeData advances a frame
+        /// and restarts the count at the rate.
         /// </summary>
         public AnimeObject() {
             animeObj = new AnimeBase();
@@ -820,7 +819,7 @@ namespace QuizGameBase {
         /// </summary>
         public void AnimePlay() {
             intCount--;
-            if (intCount == 0) {
+            if (intCount <= 0) {
                 intCount = intFrameRate;
                 intNowFrame++;
                 if (intNowFrame == animeObj.FreamNumber) {
@@ -861,8 +860,8 @@ namespace QuizGameBase {
 
             //次フレームまでの時刻
             int NowTime = System.Environment.TickCount;
-            // The loop below uses TickCount, which wraps about every 24.9 days of uptime. After a
-            // wrap, NowTime is far below NextTime until NextTime is reset.
+            // The loop below uses TickCount, which wraps about every 24.9 days of uptime. It
+            // compares the difference NowTime - NextTime, which stays right across the wrap.
             int NextTime = NowTime + FRAME_RATE;
             // Because PostTime starts at 0, the first PastTime equals the raw TickCount.
             int PostTime = 0;
@@ -873,7 +872,7 @@ namespace QuizGameBase {
                 while (fqm.Created) {
                     NowTime = System.Environment.TickCount;
 
-                    if (NowTime >= NextTime) {
+                    if (NowTime - NextTime >= 0) {
                         //入力処理を行う
                         gbase.Action(fqm.UIInput);
 
@@ -888,7 +887,7 @@ namespace QuizGameBase {
 
                         // Checks the time again after Move and only draws if the frame's deadline
                         // has still passed.
-                        if (NowTime >= NextTime) {
+                        if (NowTime - NextTime >= 0) {
                             //結果を描画するビットマップを作成してハンドルを取得
                             gbase.Draw(fqm.CreateGraphics(), out bmdr);
 

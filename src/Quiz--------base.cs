@@ -22,6 +22,7 @@ namespace QuizGameBase
 		private bool blTarget;					// false:自分 true:対象
 		private bool HaveCriticalZone;
 		private int _CriticalPlace;
+		private static Random rnd = new Random();
 
 		public bool IsCriticalZone
 		{
@@ -159,9 +160,9 @@ namespace QuizGameBase
 			{
 				// Random.Next's upper bound is exclusive: start 10, end 20 gives a place from 10
 				// to 19. Width 0 always gives HitStart; a negative width (end before start) makes
-				// Random.Next throw.
+				// Random.Next throw. One generator serves every skill, so skills reset in the same
+				// tick still get independent places.
 				int Width = HitEnd - HitStart;
-				Random rnd = new Random();
 				_CriticalPlace = rnd.Next(0, Width) + HitStart;
 			}
 		}

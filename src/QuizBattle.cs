@@ -605,9 +605,8 @@ namespace QuizGameBase {
                     }
                     DamCount = 0;
                     Damage = GetDamage();
-                    // After the burn, Critical follows when the difficulty is nonzero or an answer
-                    // was selected. This condition is not the same as the one LoadMode uses.
-                    if (gpal.NowQuestion.Difficulity != 0 || gpal.IsAnswerSelected) {
+                    // After the burn, Critical follows on the same condition LoadMode uses.
+                    if ((gpal.NowQuestion.Difficulity != 0 || gpal.IsCriticalHitZone) && gpal.IsAnswerSelected) {
                         emAttack =
                             EffectFactory.CreateBattleEffect(BattleState.Critical, gpal,
                                 true);

@@ -101,10 +101,11 @@ namespace QuizGameBase
 			Random rnd = new Random();
 			QuizData qdatRet = new QuizData();
 
-			// The loop keeps drawing until an entry with blEmpty set comes up; if the list is
-			// empty Next(0) returns 0 and the index fails, and if no entry qualifies it never
-			// ends.
-			while(qdatRet.blEmpty==false)
+			// The loop keeps drawing until an entry with blEmpty set comes up. With no such entry
+			// (or no entry at all) it doesn't run: the empty QuizData comes back with -1.
+			bool blAnyQuestion = false;
+			foreach (QuizData qdat in this.alistQuiz) blAnyQuestion |= qdat.blEmpty;
+			while(blAnyQuestion && qdatRet.blEmpty==false)
 			{
 				int intQuizNumber = rnd.Next(alistQuiz.Count);
 

@@ -338,7 +338,7 @@ namespace QuizGameBase {
 						true, true, null);
 				case 111:
 					strSkillName = new int[] { 307, 705, 1108, 306, 1106 };
-					return new SkillBase(strSkillName, 110, 0, 0, 8, 1,
+					return new SkillBase(strSkillName, 111, 0, 0, 8, 1,
 						(int)SKILLLIST.SKILLICON.SICON_INSTRUMENT_BEye, (int)SKILLLIST.SKILLICON.SICON_INSTRUMENT_BEye, 11, 0,
 						true, true, null);
 				case 112:

@@ -63,14 +63,13 @@ namespace QuizGameBase
 		public static unsafe void RectDraw8bitbmp( Bitmap bmpDraw , int intPalNo , int intStartX , int intStartY , int intWidth , int intHeight )
 		{
 			//縦サイズが範囲外の場合は描き終了
-			if ( bmpDraw.Height < intStartY + intHeight )
+			if ( intStartY < 0 || bmpDraw.Height < intStartY + intHeight )
 			{
-				// Only the far edge is checked, so a negative start still passes and would write
-				// before the locked buffer.
+				// Both edges are checked, so nothing is written outside the locked buffer.
 				return;
 			}
 			//横サイズが範囲外の場合は描き終了
-			if ( bmpDraw.Width < intStartX + intWidth )
+			if ( intStartX < 0 || bmpDraw.Width < intStartX + intWidth )
 			{
 				return;
 			}
@@ -114,7 +113,7 @@ namespace QuizGameBase
 		/// <param name="rectDraw">敷き詰める範囲を指定するRECT</param>
 		public static void RectDraw8bitbmp( Bitmap bmpDraw , int intPalNo , Rectangle rectDraw )
 		{
-			// Forwards to the unsafe overload, so the same far-edge-only bounds check applies.
+			// Forwards to the unsafe overload, so the same bounds check applies.
 			RectDraw8bitbmp( bmpDraw , intPalNo , rectDraw.Left , rectDraw.Top , rectDraw.Width , rectDraw.Height );
 		}
 

@@ -1,3 +1,4 @@
+using System.Drawing;
 using QuizGameBase;
 using Xunit;
 
@@ -30,6 +31,40 @@ namespace QuizGame.Tests
             int damage = 0;
             Assert.Equal(BattleState.Sheild, SkillSpecialEffect.SkillEffect(ref damage, effect, true, gpal));
             Assert.Equal(shield, gpal.HeroParam.GetState(BattleState.Sheild));
+        }
+
+        [Fact]
+        public void CreateSkill_BuildsTheSkillOfTheNumberAsked()
+        {
+            for (int number = 0; number < 140; number++)
+            {
+                SkillBase skill = SkillFactory.CreateSkill(number, 0);
+                if (skill != null) Assert.Equal(number, skill.ID);
+            }
+        }
+
+        [Fact]
+        public void AnimeLine_MovesPartWayWhenTheDistanceIsShorterThanTheFrames()
+        {
+            AnimeLine line = new AnimeLine(new Point(0, 0), new Point(2, 0), 4, 1, new AnimeObject(new Point(0, 0), new Size(8, 8), 2, 1));
+            line.SetStart();
+            line.StepUp();
+            line.StepUp();
+            Assert.Equal(new Point(1, 0), line.GetPoint());
+        }
+
+        [Fact]
+        public void EffectManager_GivesNoEffectOnceAllHavePlayed()
+        {
+            EffectManager effect = new EffectManager(null);
+            AnimeStay stay = new AnimeStay(new Point(5, 5), 1, 1, new AnimeObject(new Point(0, 0), new Size(8, 8), 1, 1));
+            stay.SetStart();
+            effect.AddEffect(stay);
+            effect.StartEffect();
+            effect.StepUpEffect();
+            Assert.True(effect.IsOncePlay);
+            Assert.Equal(new Point(0, 0), effect.GetPoint);
+            Assert.Null(effect.PlayObj);
         }
     }
 }

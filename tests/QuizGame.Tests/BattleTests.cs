@@ -85,6 +85,7 @@ namespace QuizGame.Tests
             Game game = StartBattle();
             CharParameter hero = game.Gpal.HeroParam;
             int enemyHp = game.Gpal.EnemyParam.NowHp;
+            game.Gpal.NowQuestion.Difficulity = 0;  // a plain question; on a hard one (1) the cost is half
             game.Click(PassAt.X, PassAt.Y);
             game.RunUntil<QuizModeAns>(1);
             Assert.Equal(5, game.Gpal.SelectNumber);

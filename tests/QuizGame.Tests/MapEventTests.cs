@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using QuizGameBase;
 using Xunit;
@@ -87,12 +88,18 @@ namespace QuizGame.Tests
         }
 
         [Fact]
-        public void ProtectMark_TheHeroTakesTheMark()
+        public void ProtectMark_TheHeroTakesTheMarkAndTheFieldShowsItsIcon()
         {
-            Game game = NewGame();
-            game.Click(ProtectX, TalkY);
-            game.RunUntil<FieldModeMenu>(1);
-            Assert.Equal((int)Protect.Moon, game.Gpal.HeroParam.ProtectKind);
+            using (Game.Paint("PartsMenu.bmp", 9, new Rectangle(352, 384, 32, 32)))
+            {
+                Game game = NewGame();
+                game.Click(ProtectX, TalkY);
+                game.RunUntil<FieldModeMenu>(1);
+                Assert.Equal((int)Protect.Moon, game.Gpal.HeroParam.ProtectKind);
+                game.Gpal.HeroParam.ProtectKind = (int)Protect.Earth;
+                game.Frame();
+                Assert.Equal(9, game.PixelIndex(536, 66));  // the Earth icon (352, 384) at (520, 50)
+            }
         }
 
         [Fact]

@@ -49,5 +49,17 @@ namespace QuizGame.Tests
             Assert.Equal(203, second.Answer[0]);
             Assert.Equal(0, second.Difficulity);
         }
+
+        [Fact]
+        public void GetQuizDataAtRandom_FromAFileWithNoRecordGivesAnEmptyQuizAndMinusOne()
+        {
+            string path = Path.GetTempFileName();
+            QuizDataManager manager = QuizDataReader.GetQuizDatas(path);
+            File.Delete(path);
+
+            int number = 0;
+            Assert.False(manager.GetQuizDataAtRandom(ref number).blEmpty);
+            Assert.Equal(-1, number);
+        }
     }
 }
