@@ -39,8 +39,7 @@ namespace QuizGameBase
         /// </summary>
         private const int START_BATTLE_Y = 160;
         /// <summary>
-        /// Width of one ground column in the parts sheet. Many sheet coordinates in the SetField
-        /// methods are written as multiples of it, for example 32 * 2 = 64 and 32 * 8 = 256.
+        /// Width of one ground column in the parts sheet.
         /// </summary>
         private const int PARTSSIZE_BATTLE_X = 32;
         /// <summary>
@@ -51,8 +50,7 @@ namespace QuizGameBase
         private const int PARTSSTART_BATTLE_X = 0;
         private const int PARTSSTART_BATTLE_Y = 0;
         /// <summary>
-        /// Frame-rate argument passed to AnimeObject by the cave and mountain stages. The plane,
-        /// town and forest stages pass the literal 10, which has the same value.
+        /// Frame-rate argument passed to AnimeObject by every stage.
         /// </summary>
         private const int BASIC_FRAMERATE = 10;
         /// <summary>
@@ -180,13 +178,13 @@ namespace QuizGameBase
         private void SetFieldPlane()//
         {
             //草はアニメーションさせる
-            fieldAnimationObject[0] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
+            fieldAnimationObject[0] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
             // All five slots point at the same grass strip, but the draw methods read only slot 0.
             // Each slot still advances its own frame in Play.
-            fieldAnimationObject[1] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[2] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[3] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[4] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
+            fieldAnimationObject[1] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[2] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[3] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[4] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
 
             // Slot 0 is the source for slide 0 (192 x 64). Slot 2 (96 x 48) is shared by slides 1
             // to 3. Slot 3 is drawn twice behind the fighters, and slot 1 is drawn in front of
@@ -213,11 +211,11 @@ namespace QuizGameBase
         private void SetFieldPlane2()//
         {
             //草はアニメーションさせる
-            fieldAnimationObject[0] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[1] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[2] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[3] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[4] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
+            fieldAnimationObject[0] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[1] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[2] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[3] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[4] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
 
             fieldStayObjects[0] = new Rectangle(32, 0, 192, 64);
             fieldStayObjects[1] = new Rectangle(32, 64, 32, 32);
@@ -237,22 +235,21 @@ namespace QuizGameBase
         private void SetFieldTown()
         {
             //四角い板
-            fieldAnimationObject[0] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X * 2, 128), new Size(16, 16), 2, 10);
+            fieldAnimationObject[0] = new AnimeObject(new Point(64, 128), new Size(16, 16), 2, BASIC_FRAMERATE);
             //影付城
-            fieldAnimationObject[1] = new AnimeObject(new Point(96, 112), new Size(32, 32), 2, 10);
+            fieldAnimationObject[1] = new AnimeObject(new Point(96, 112), new Size(32, 32), 2, BASIC_FRAMERATE);
             //周りの影
-            fieldAnimationObject[2] = new AnimeObject(new Point(64, 144), new Size(64, 48), 2, 10);
+            fieldAnimationObject[2] = new AnimeObject(new Point(64, 144), new Size(64, 48), 2, BASIC_FRAMERATE);
             //草
-            fieldAnimationObject[3] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[4] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
+            fieldAnimationObject[3] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[4] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
 
-            fieldStayObjects[0] = new Rectangle(PARTSSIZE_BATTLE_X, 0, 96, 48);
-            // Y = 32 * 2 + 64 = 128. This 32 x 32 part is drawn five times in front of the
-            // fighters.
-            fieldStayObjects[1] = new Rectangle(PARTSSIZE_BATTLE_X, PARTSSIZE_BATTLE_X*2+64, 32, 32);
-            fieldStayObjects[2] = new Rectangle(PARTSSIZE_BATTLE_X, 48, 96, 48);//ポイントから少し上くらい
+            fieldStayObjects[0] = new Rectangle(32, 0, 96, 48);
+            // This 32 x 32 part is drawn five times in front of the fighters.
+            fieldStayObjects[1] = new Rectangle(32, 128, 32, 32);
+            fieldStayObjects[2] = new Rectangle(32, 48, 96, 48);//ポイントから少し上くらい
             // The 16 x 16 part at (64, 112), copied three times as ground plates.
-            fieldStayObjects[3] = new Rectangle(PARTSSIZE_BATTLE_X*2, 112, 16, 16);
+            fieldStayObjects[3] = new Rectangle(64, 112, 16, 16);
             fieldStayObjects[4] = new Rectangle(0, 0, 0, 0);
 
             //雲は降り始めにゆっくりなほうがよい
@@ -266,22 +263,19 @@ namespace QuizGameBase
         private void SetFieldForest()
         {
             //影付
-            fieldAnimationObject[0] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X * 2, 0), new Size(96, 56), 2, 10);
-            fieldAnimationObject[1] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X * 2, 56), new Size(96, 56), 2, 10);
-            // Starts at X = 32 * 8 = 256. It is drawn twice in front of the fighters.
-            fieldAnimationObject[2] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X * 8, 0), new Size(96, 32), 2, 10);
+            fieldAnimationObject[0] = new AnimeObject(new Point(64, 0), new Size(96, 56), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[1] = new AnimeObject(new Point(64, 56), new Size(96, 56), 2, BASIC_FRAMERATE);
+            // It is drawn twice in front of the fighters.
+            fieldAnimationObject[2] = new AnimeObject(new Point(256, 0), new Size(96, 32), 2, BASIC_FRAMERATE);
             //草もゆれてる
-            fieldAnimationObject[3] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, 4*PARTSSIZE_BATTLE_X), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[4] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
+            fieldAnimationObject[3] = new AnimeObject(new Point(32, 128), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[4] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
 
             // A tree 32 wide and 128 tall, drawn eight times behind the fighters.
-            fieldStayObjects[0] = new Rectangle(PARTSSIZE_BATTLE_X , 0, PARTSSIZE_BATTLE_X , 128);//木
-            // Starts at X = 256 with a height of 32 * 4 = 128.
-            fieldStayObjects[1] = new Rectangle(PARTSSIZE_BATTLE_X * 8, 56, 40, PARTSSIZE_BATTLE_X*4);//枯れ木中央
-            // Y = 11 * 32 / 2 = 176. Integer division is exact here because 11 * 32 is even.
-            fieldStayObjects[2] = new Rectangle(PARTSSIZE_BATTLE_X * 4, 11 * PARTSSIZE_BATTLE_X / 2, PARTSSIZE_BATTLE_X, 16);
-            // Y = 7 * 32 / 2 = 112.
-            fieldStayObjects[3] = new Rectangle(PARTSSIZE_BATTLE_X * 2, 7*PARTSSIZE_BATTLE_X/2, 16, 16);
+            fieldStayObjects[0] = new Rectangle(32, 0, 32, 128);//木
+            fieldStayObjects[1] = new Rectangle(256, 56, 40, 128);//枯れ木中央
+            fieldStayObjects[2] = new Rectangle(128, 176, 32, 16);
+            fieldStayObjects[3] = new Rectangle(64, 112, 16, 16);
             fieldStayObjects[4] = new Rectangle(0, 0, 0, 0);
 
             //雲は降り始めにゆっくりなほうがよい
@@ -294,19 +288,19 @@ namespace QuizGameBase
         private void SetFieldCave()
         {
             //影顔だけ
-            fieldAnimationObject[0] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X , 4 * PARTSSIZE_BATTLE_X), new Size(32, 48), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[0] = new AnimeObject(new Point(32, 128), new Size(32, 48), 2, BASIC_FRAMERATE);
             //板と影付
-            fieldAnimationObject[1] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X * 3, 112), new Size(32, 32), 2, BASIC_FRAMERATE);
-            fieldAnimationObject[2] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X * 2, 144), new Size(64, 48), 2, BASIC_FRAMERATE);
-            fieldAnimationObject[3] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X , START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, BASIC_FRAMERATE);
-            fieldAnimationObject[4] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X , START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[1] = new AnimeObject(new Point(96, 112), new Size(32, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[2] = new AnimeObject(new Point(64, 144), new Size(64, 48), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[3] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[4] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
 
-            fieldStayObjects[0] = new Rectangle(PARTSSIZE_BATTLE_X, 0, 40, 64);//木
-            // X = 32 * 2 + 8 = 72. It is drawn three times in front of the fighters at Y = 180.
-            fieldStayObjects[1] = new Rectangle(PARTSSIZE_BATTLE_X * 2+8, 0, 32, 48);//いわ
-            fieldStayObjects[2] = new Rectangle(PARTSSIZE_BATTLE_X , 72, 72, 48);//いわのべんとう箱
-            // Y = 192 - 16 = 176, the bottom 16 rows of the sheet column.
-            fieldStayObjects[3] = new Rectangle(PARTSSIZE_BATTLE_X, PARTSSIZE_BATTLE_Y-16, 24, 16);
+            fieldStayObjects[0] = new Rectangle(32, 0, 40, 64);//木
+            // It is drawn three times in front of the fighters at Y = 180.
+            fieldStayObjects[1] = new Rectangle(72, 0, 32, 48);//いわ
+            fieldStayObjects[2] = new Rectangle(32, 72, 72, 48);//いわのべんとう箱
+            // The bottom 16 rows of the sheet column.
+            fieldStayObjects[3] = new Rectangle(32, 176, 24, 16);
             fieldStayObjects[4] = new Rectangle(0, 0, 0, 0);
 
             //雲は降り始めにゆっくりなほうがよい
@@ -319,11 +313,11 @@ namespace QuizGameBase
         private void SetFieldMount() //
         {
             //草はアニメーションさせる
-            fieldAnimationObject[0] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[1] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[2] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[3] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
-            fieldAnimationObject[4] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, 10);
+            fieldAnimationObject[0] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[1] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[2] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[3] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[4] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
 
             // Height 122 from Y = 0. Copied once at (200, 160) behind the fighters.
             fieldStayObjects[0] = new Rectangle(64, 0, 160,122);
@@ -343,18 +337,18 @@ namespace QuizGameBase
         private void SetFieldStarCave()
         {
             //影顔だけ
-            fieldAnimationObject[0] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X , 4 * PARTSSIZE_BATTLE_X), new Size(32, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[0] = new AnimeObject(new Point(32, 128), new Size(32, 32), 2, BASIC_FRAMERATE);
             //板と影付
-            fieldAnimationObject[1] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X * 3+8, 120), new Size(32, 64), 2, BASIC_FRAMERATE);
-            fieldAnimationObject[2] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X * 2, 144), new Size(64, 48), 2, BASIC_FRAMERATE);
-            fieldAnimationObject[3] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X , START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, BASIC_FRAMERATE);
-            fieldAnimationObject[4] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X , START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[1] = new AnimeObject(new Point(104, 120), new Size(32, 64), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[2] = new AnimeObject(new Point(64, 144), new Size(64, 48), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[3] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[4] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
 
-            fieldStayObjects[0] = new Rectangle(PARTSSIZE_BATTLE_X, 0, 40, 64);//クリスタル
-            fieldStayObjects[1] = new Rectangle(PARTSSIZE_BATTLE_X * 2 + 8, 0, 32, 48);//くぼみ要素
-            fieldStayObjects[2] = new Rectangle(PARTSSIZE_BATTLE_X , 72, 72, 48);//手前クリスタル原石
+            fieldStayObjects[0] = new Rectangle(32, 0, 40, 64);//クリスタル
+            fieldStayObjects[1] = new Rectangle(72, 0, 32, 48);//くぼみ要素
+            fieldStayObjects[2] = new Rectangle(32, 72, 72, 48);//手前クリスタル原石
             // Same rectangle as the cave stage's slot 3, at Y = 176 with size 24 x 16.
-            fieldStayObjects[3] = new Rectangle(PARTSSIZE_BATTLE_X, PARTSSIZE_BATTLE_Y - 16, 24, 16);//コウモリ
+            fieldStayObjects[3] = new Rectangle(32, 176, 24, 16);//コウモリ
             fieldStayObjects[4] = new Rectangle(0, 0, 0, 0);
 
             //雲は降り始めにゆっくりなほうがよい
@@ -368,18 +362,18 @@ namespace QuizGameBase
         {
             // Slots 0 and 1 are the same size and one row apart, at Y = 0 and Y = 32. Only slot 0
             // is drawn, as the grass behind the fighters.
-            fieldAnimationObject[0] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, 0), new Size(56, 32), 2, BASIC_FRAMERATE);//板付崖
-            fieldAnimationObject[1] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, PARTSSIZE_BATTLE_X), new Size(56, 32), 2, BASIC_FRAMERATE);//板付崖
-            fieldAnimationObject[2] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X * 2, 144), new Size(64, 48), 2, BASIC_FRAMERATE);//影付崖
+            fieldAnimationObject[0] = new AnimeObject(new Point(32, 0), new Size(56, 32), 2, BASIC_FRAMERATE);//板付崖
+            fieldAnimationObject[1] = new AnimeObject(new Point(32, 32), new Size(56, 32), 2, BASIC_FRAMERATE);//板付崖
+            fieldAnimationObject[2] = new AnimeObject(new Point(64, 144), new Size(64, 48), 2, BASIC_FRAMERATE);//影付崖
             //草もゆれてる
-            fieldAnimationObject[3] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, BASIC_FRAMERATE);
-            fieldAnimationObject[4] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[3] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[4] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
 
-            fieldStayObjects[0] = new Rectangle(PARTSSIZE_BATTLE_X, 96, PARTSSIZE_BATTLE_X, 72);//崖右下
+            fieldStayObjects[0] = new Rectangle(32, 96, 32, 72);//崖右下
             // Drawn twice in front of the fighters.
             fieldStayObjects[1] = new Rectangle(64, 120, 64, 48);//崖左下の出っ張り
-            fieldStayObjects[2] = new Rectangle(PARTSSIZE_BATTLE_X, 168, 88, 24);//草原
-            fieldStayObjects[3] = new Rectangle(PARTSSIZE_BATTLE_X, 4 * PARTSSIZE_BATTLE_X, 24, 16);
+            fieldStayObjects[2] = new Rectangle(32, 168, 88, 24);//草原
+            fieldStayObjects[3] = new Rectangle(32, 128, 24, 16);
             fieldStayObjects[4] = new Rectangle(0, 0, 0, 0);
 
             //雲は降り始めにゆっくりなほうがよい
@@ -391,20 +385,20 @@ namespace QuizGameBase
     
         private void SetFieldMountTop()
         {
-            // X = 32 * 4 + 16 = 144. Drawn seven times behind the fighters.
-            fieldAnimationObject[0] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X*4+16, 0), new Size(32, 32), 2, BASIC_FRAMERATE);//岩の影の渦
-            // Starts at (64, 64). Drawn six times behind the fighters.
-            fieldAnimationObject[1] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X*2, PARTSSIZE_BATTLE_X*2), new Size(48, 64), 2, BASIC_FRAMERATE);//影付き巨岩
-            fieldAnimationObject[2] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X*2, 144), new Size(64, 48), 2, BASIC_FRAMERATE);//マグマの渦
+            // Drawn seven times behind the fighters.
+            fieldAnimationObject[0] = new AnimeObject(new Point(144, 0), new Size(32, 32), 2, BASIC_FRAMERATE);//岩の影の渦
+            // Drawn six times behind the fighters.
+            fieldAnimationObject[1] = new AnimeObject(new Point(64, 64), new Size(48, 64), 2, BASIC_FRAMERATE);//影付き巨岩
+            fieldAnimationObject[2] = new AnimeObject(new Point(64, 144), new Size(64, 48), 2, BASIC_FRAMERATE);//マグマの渦
             //草もゆれてる
-            fieldAnimationObject[3] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, BASIC_FRAMERATE);
-            fieldAnimationObject[4] = new AnimeObject(new Point(PARTSSIZE_BATTLE_X, START_BATTLE_Y), new Size(48, PARTSSIZE_BATTLE_X), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[3] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
+            fieldAnimationObject[4] = new AnimeObject(new Point(32, 160), new Size(48, 32), 2, BASIC_FRAMERATE);
 
             // Height 48 + 16 = 64.
-            fieldStayObjects[0] = new Rectangle(PARTSSIZE_BATTLE_X, 128, 72, 48+16);//影付き巨岩
+            fieldStayObjects[0] = new Rectangle(32, 128, 72, 48+16);//影付き巨岩
             fieldStayObjects[1] = new Rectangle(104, 128, 32, 40);//巨岩の土台
-            fieldStayObjects[2] = new Rectangle(PARTSSIZE_BATTLE_X, 72, 72, 48);//マグマの岩
-            fieldStayObjects[3] = new Rectangle(PARTSSIZE_BATTLE_X, PARTSSIZE_BATTLE_Y - 16, 24, 16);//マグマの板付部分
+            fieldStayObjects[2] = new Rectangle(32, 72, 72, 48);//マグマの岩
+            fieldStayObjects[3] = new Rectangle(32, 176, 24, 16);//マグマの板付部分
             // The only stage that fills slot 4. DrawMountTopBackObj copies it three times.
             fieldStayObjects[4] = new Rectangle(128, 168, 80, 24);//マグマ端っこ
 
