@@ -81,7 +81,7 @@ namespace QuizGameBase {
 			}
 
 			// Small window behind the Yes/No choices in the lower right.
-			DrawBackWindow(bmpBack, SIZE_BATTLE_X, 368, 4, 3, 0, 0);
+			DrawBackWindow(bmpBack, 512, 368, 4, 3, 0, 0);
 
 			DrawChar(bmpBack, strYes, 556, 388);
 			DrawChar(bmpBack, strNo, 556, 424);

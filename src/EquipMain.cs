@@ -104,7 +104,7 @@ namespace QuizGameBase
             DrawBackWindow(canvas, 0, 0, 16, 3, 128, 0);
 
             // なまえ
-            DrawBackWindow(canvas, 0, BTN_WIDTH, 16, 4, 128, 0);
+            DrawBackWindow(canvas, 0, 96, 16, 4, 128, 0);
 
             // スキル1
             DrawBackWindow(canvas, 0, 224, 16, 4, 128, 0);
@@ -121,7 +121,7 @@ namespace QuizGameBase
             }, 16, 48);
 
             // スキルプレートの表示
-            bmpParts.bmpCopy(canvas, 0, BTN_WIDTH, 192, 496, 128, 32);
+            bmpParts.bmpCopy(canvas, 0, 96, 192, 496, 128, 32);
             
             // The three plates are stacked 128 pixels apart (96, 224, 352), with source rows 496,
             // 528 and 560 in the parts sheet, one 32-pixel band per slot.
@@ -132,7 +132,7 @@ namespace QuizGameBase
             // it; slots 0 to 2 have to exist on the hero or GetSkill fails here.
             int nMastery = gpal.HeroParam.GetMastery(gpal.HeroParam.GetSkill(0).ID);
             SkillGreadUp gup = SkillGreadUpFactory.CreateGreadUp(gpal.HeroParam.GetSkill(0).ID, nMastery);
-            DrawSkillInfo(canvas, 0, BTN_WIDTH, gpal.HeroParam.GetSkill(0), nMastery, gup);
+            DrawSkillInfo(canvas, 0, 96, gpal.HeroParam.GetSkill(0), nMastery, gup);
 
             // Same steps for slot 1, placed at y 224 to line up with the second plate and the
             // second change button at y 256.
@@ -376,8 +376,8 @@ namespace QuizGameBase
         public void DrawSkillImage(Bitmap bmpBack, int setX, int setY, int SkillNumber)
         {
             // The skill sheet is a grid ten cells wide of 48-pixel cells: ID 23 reads x 48*3=144,
-            // y 48*2=96. BTN_HEIGHT is used here only because it is also 48.
-            bmpSkillImage.bmpCopyMask(bmpBack, setX, setY, BTN_HEIGHT * (SkillNumber % 10), BTN_HEIGHT * (SkillNumber / 10), 48, 48, 2);
+            // y 48*2=96.
+            bmpSkillImage.bmpCopyMask(bmpBack, setX, setY, 48 * (SkillNumber % 10), 48 * (SkillNumber / 10), 48, 48, 2);
         }
 
         /// <summary>

@@ -191,7 +191,7 @@ namespace QuizGameBase
 					this.bmpParts.bmpCopyMask(bmpBack, setX + 61 * (SelectNo % 8) - 4, setY + 66 * (SelectNo / 8) - 4, 240, 408, 16, 16, 2);
 					this.bmpParts.bmpCopyMask(bmpBack, setX + 61 * (SelectNo % 8) + 36, setY + 66 * (SelectNo / 8) - 4, 256, 408, 16, 16, 2);
 					this.bmpParts.bmpCopyMask(bmpBack, setX + 61 * (SelectNo % 8) - 4, setY + 66 * (SelectNo / 8) + 36, 272, 408, 16, 16, 2);
-					this.bmpParts.bmpCopyMask(bmpBack, setX + 61 * (SelectNo % 8) + 36, setY + 66 * (SelectNo / 8) + 36, SET_PASSWINDOWY, 408, 16, 16, 2);
+					this.bmpParts.bmpCopyMask(bmpBack, setX + 61 * (SelectNo % 8) + 36, setY + 66 * (SelectNo / 8) + 36, 288, 408, 16, 16, 2);
 				}
 			}
 		}

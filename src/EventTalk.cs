@@ -90,7 +90,7 @@ namespace QuizGameBase
                 DrawBackWindow(work, 432, 296, 6, 2, 0, 0);
                 // The x position of the right name comes from PARTS_MAP_ICON_Y, a constant not
                 // defined in this file.
-                DrawChar(work, EventResCreator.GetEventCharName(evNow.Param3), PARTS_MAP_ICON_Y, 312);
+                DrawChar(work, EventResCreator.GetEventCharName(evNow.Param3), 448, 312);
             }
 
             // Text starts at (16,376) and wraps every 24 glyphs. At 24px per glyph that makes each

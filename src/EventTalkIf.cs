@@ -104,10 +104,10 @@ namespace QuizGameBase
 			if (this.evNow.Param3!=0)
 			{
 				DrawBackWindow(bmpBack,432,296,6,2,0,0);
-				DrawChar(bmpBack,EventResCreator.GetEventCharName(this.evNow.Param3),PARTS_MAP_ICON_Y,312);
+				DrawChar(bmpBack,EventResCreator.GetEventCharName(this.evNow.Param3),448,312);
 			}
 
-			DrawBackWindow(bmpBack,SIZE_BATTLE_X,368,4,3,0,0);
+			DrawBackWindow(bmpBack,512,368,4,3,0,0);
 			DrawChar(bmpBack,this.strYes,556,388);
 			DrawChar(bmpBack,this.strNo, 556,424);
 

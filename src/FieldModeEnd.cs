@@ -249,16 +249,16 @@ namespace QuizGameBase
             DrawBackWindow(bmpBack, SET_MENUEQUIP_DRAWX, SET_MENUEQUIP_DRAWY, 4, 2, 0, 0);
             DrawBackWindow(bmpBack, SET_MENUSAVE_DRAWX, SET_MENUSAVE_DRAWY, 4, 2, 0, 0);
             DrawBackWindow(bmpBack, SET_MENUEXIT_DRAWX, SET_MENUEXIT_DRAWY, 4, 2, 0, 0);
-            // The monster menu button has no draw constant of its own. It uses the exit X and the
-            // parts' sprite Y of 352 as its screen Y, matching rectMonsMenu.
-            DrawBackWindow(bmpBack, SET_MENUEXIT_DRAWX, PARTS_MENUMONSTER_STARTY, 4, 2, 0, 0);
+            // The monster menu button has no draw constant of its own. It uses the exit X and Y
+            // 352, matching rectMonsMenu.
+            DrawBackWindow(bmpBack, SET_MENUEXIT_DRAWX, 352, 4, 2, 0, 0);
             DrawMenuLabel(bmpBack);
 
             this.DrawMapField(bmpBack);
             DrawCharStatus(bmpBack);
 
             //終了
-            DrawBackWindow(bmpBack, 128, PARTS_WINDOWCLICK_STARTX, 9, 4, 0, 0);
+            DrawBackWindow(bmpBack, 128, 256, 9, 4, 0, 0);
 
             //終了します
             DrawChar(bmpBack, NoticeText, 152, 272);
@@ -293,13 +293,14 @@ namespace QuizGameBase
             mem = ENDMODESEL.MODE_NONE;
 
             //矩形を作る
-            this.rectStatusMenu = new Rectangle(SET_MENUSTATUS_DRAWX, SET_MENUSTATUS_DRAWY, 128, PARTS_MENU_HEIGHT);
-            // Width 128 and PARTS_MENU_HEIGHT 64 are the sprite size used by DrawMenuLabel to copy
-            // each button. These rectangles therefore set both the draw area and the source size.
-            this.rectEquipMenu = new Rectangle(SET_MENUEQUIP_DRAWX, SET_MENUEQUIP_DRAWY, 128, PARTS_MENU_HEIGHT);
-            this.rectSaveMenu = new Rectangle(SET_MENUSAVE_DRAWX, SET_MENUSAVE_DRAWY, 128, PARTS_MENU_HEIGHT);
-            this.rectMonsMenu = new Rectangle(SET_MENUEXIT_DRAWX, PARTS_MENUMONSTER_STARTY, 128, PARTS_MENU_HEIGHT);
-            this.rectExitMenu = new Rectangle(SET_MENUEXIT_DRAWX, SET_MENUEXIT_DRAWY, 128, PARTS_MENU_HEIGHT);
+            this.rectStatusMenu = new Rectangle(SET_MENUSTATUS_DRAWX, SET_MENUSTATUS_DRAWY, PARTS_MENU_WIDTH, PARTS_MENU_HEIGHT);
+            // PARTS_MENU_WIDTH 128 and PARTS_MENU_HEIGHT 64 are the sprite size used by
+            // DrawMenuLabel to copy each button. These rectangles therefore set both the draw
+            // area and the source size.
+            this.rectEquipMenu = new Rectangle(SET_MENUEQUIP_DRAWX, SET_MENUEQUIP_DRAWY, PARTS_MENU_WIDTH, PARTS_MENU_HEIGHT);
+            this.rectSaveMenu = new Rectangle(SET_MENUSAVE_DRAWX, SET_MENUSAVE_DRAWY, PARTS_MENU_WIDTH, PARTS_MENU_HEIGHT);
+            this.rectMonsMenu = new Rectangle(SET_MENUEXIT_DRAWX, 352, PARTS_MENU_WIDTH, PARTS_MENU_HEIGHT);
+            this.rectExitMenu = new Rectangle(SET_MENUEXIT_DRAWX, SET_MENUEXIT_DRAWY, PARTS_MENU_WIDTH, PARTS_MENU_HEIGHT);
 
             // The YES and NO hit areas are 4 pixels above the label text at Y 336, and each is
             // wide enough to cover the select icon plus the label.

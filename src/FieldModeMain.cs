@@ -254,7 +254,7 @@ namespace QuizGameBase
 				// Sun is at (256, 384); Moon at 288, Star at 320 and Earth at 352 on the same row.
 				case Protect.Sun:
 				{
-					x = FieldModeMain.PARTS_WINDOWCLICK_STARTX;
+					x = FieldModeMain.PARTS_WINDOW_STARTX + FieldModeMain.SIZE_WINDOW_X * 8;
 					y = FieldModeMain.PARTS_WINDOW_STARTY + FieldModeMain.SIZE_WINDOW_Y * 12;
 					break;
 				}
@@ -283,7 +283,7 @@ namespace QuizGameBase
 				}
 			}
 
-			this.bmpParts.bmpCopyMask(bmpBack, SetX, SetY, x, y, FieldModeMain.SIZE_WINDOW_X, FieldModeMain.SIZE_WINDOW_X, (int)PIXEL.IMAGETAG);
+			this.bmpParts.bmpCopyMask(bmpBack, SetX, SetY, x, y, FieldModeMain.SIZE_WINDOW_X, FieldModeMain.SIZE_WINDOW_Y, (int)PIXEL.IMAGETAG);
 		}
 		#endregion protected void DrawProtectIcon(Bitmap bmpBack, int SetX, int SetY, Protect ptNow)
 
@@ -328,7 +328,7 @@ namespace QuizGameBase
 				// 左真ん中
 				new Rectangle(
 							PartsX + 0,
-							PartsY + FieldModeMain.SIZE_WINDOW_X * 1,
+							PartsY + FieldModeMain.SIZE_WINDOW_Y * 1,
 							FieldModeMain.SIZE_WINDOW_X,
 							FieldModeMain.SIZE_WINDOW_Y),
 				// 真ん中の真ん中
@@ -346,7 +346,7 @@ namespace QuizGameBase
 				// 左下の角
 				new Rectangle(
 							PartsX + 0,
-							PartsY + FieldModeMain.SIZE_WINDOW_X * 2,
+							PartsY + FieldModeMain.SIZE_WINDOW_Y * 2,
 							FieldModeMain.SIZE_WINDOW_X,
 							FieldModeMain.SIZE_WINDOW_Y),
 				// 下の横一列
@@ -442,10 +442,10 @@ namespace QuizGameBase
 			int nTag = 0;
 			while (DrawNumber > 0)
 			{
-				// BASIC_FRAMERATE is 10 and serves here as the number base. Digits are drawn right
-				// to left, ending at setX; 305 puts 5 at setX, 0 at setX - 24 and 3 at setX - 48.
-				nGet = DrawNumber % FieldModeMain.BASIC_FRAMERATE;
-					DrawNumber /= FieldModeMain.BASIC_FRAMERATE;
+				// Digits are drawn right to left, ending at setX; 305 puts 5 at setX, 0 at
+				// setX - 24 and 3 at setX - 48.
+				nGet = DrawNumber % 10;
+					DrawNumber /= 10;
 				TextFont.DrawChar(bmpBack, setX - (nTag * nsize), setY, nParts[nGet]);
 				nTag++;
 			}
@@ -469,15 +469,15 @@ namespace QuizGameBase
 			{
 				if (i == 0)
 				{
-					this.bmpParts.bmpCopy(BmpBack, setX + (i * FieldModeMain.SIZE_WINDOW_X), setY, FieldModeMain.START_BATTLE_Y, 480, FieldModeMain.SIZE_WINDOW_X, 2);
+					this.bmpParts.bmpCopy(BmpBack, setX + (i * FieldModeMain.SIZE_WINDOW_X), setY, 160, 480, FieldModeMain.SIZE_WINDOW_X, 2);
 				}
 				else if (i == Length + 1)
 				{
-					this.bmpParts.bmpCopy(BmpBack, setX + (i * FieldModeMain.SIZE_WINDOW_X), setY, PARTSSTART_BATTLE_X + FieldModeMain.SIZE_ICON * 7, 480, FieldModeMain.SIZE_WINDOW_X, 2);
+					this.bmpParts.bmpCopy(BmpBack, setX + (i * FieldModeMain.SIZE_WINDOW_X), setY, 224, 480, FieldModeMain.SIZE_WINDOW_X, 2);
 				}
 				else
 				{
-					this.bmpParts.bmpCopy(BmpBack, setX + (i * FieldModeMain.SIZE_WINDOW_X), setY, PARTSSTART_BATTLE_X + FieldModeMain.SIZE_ICON * 6, 480, FieldModeMain.SIZE_WINDOW_X, 2);
+					this.bmpParts.bmpCopy(BmpBack, setX + (i * FieldModeMain.SIZE_WINDOW_X), setY, 192, 480, FieldModeMain.SIZE_WINDOW_X, 2);
 				}
 			}
 		}

@@ -76,7 +76,7 @@ namespace QuizGameBase
         protected System.Drawing.Rectangle rectRgnAns4th =
           new System.Drawing.Rectangle(256, 416, 256, 64);
         protected System.Drawing.Rectangle rectRgnPass =
-          new System.Drawing.Rectangle(192, SET_PASSWINDOWY, 128, 64);
+          new System.Drawing.Rectangle(SET_PASSWINDOWX, SET_PASSWINDOWY, 128, 64);
 
         protected const int SET_GAGEBLOCKX = 1;
         protected const int SET_GAGEBLOCKY = 16 - 1;
@@ -688,17 +688,15 @@ namespace QuizGameBase
 
         protected void DrawPass(Bitmap bmpBack)
         {
-            // NowY actually holds the x coordinate and NowX the y coordinate; they are used in
-            // that swapped way below.
-            int NowY = START_TEXT_PASSX;
-            int NowX = START_TEXT_PASSY;
+            int NowX = START_TEXT_PASSX;
+            int NowY = START_TEXT_PASSY;
 
             DrawAnswer(bmpBack, rectRgnPass, blPassSelect);
 
             int[] StudyText = {1705, 307};
             for (int i = 0; i < StudyText.Length; i++)
             {
-                TextFont.DrawChar(bmpBack, NowY + i * FONT_SIZE, NowX, StudyText[i]);
+                TextFont.DrawChar(bmpBack, NowX + i * FONT_SIZE, NowY, StudyText[i]);
             }
         }
 
@@ -941,8 +939,8 @@ namespace QuizGameBase
             int PartsPartY = 0;
 
             PartsPartX = 248;
-            // 4 * 96 = 384, the same source row as the colored plates, but at x 248.
-            PartsPartY = PARTS_SKILLPLATE_CHAR_HEIGHT * 96;
+            // Row 384, the same source row as the colored plates, but at x 248.
+            PartsPartY = 384;
 
 
             int SetDest = 0;
@@ -996,7 +994,7 @@ namespace QuizGameBase
         protected void DrawNumber(Bitmap bmpBack, int DrawNumber, int setX, int setY)
         {
             int partsX = 0;
-            int partsY = FONT_SIZE * 16;
+            int partsY = 384;
             int nbw = 8;
             int nbh = 16;
             int soatai = 0;
@@ -1064,8 +1062,8 @@ namespace QuizGameBase
         /// <param name="count">描画の高さ調整</param>
         protected void DrawDamageNumber(Bitmap bmpBack, int damage, int setX, int setY, int count)
         {
-            int partsX = PARTS_SKILLPLATE_BLUE_X;
-            int partsY = FONT_SIZE * 4;
+            int partsX = 80;
+            int partsY = 96;
             int nbw = 24;
             int nbh = 32;
             int soatai = 0;
@@ -1073,10 +1071,9 @@ namespace QuizGameBase
             int linenum = 0;
             while (damage > 0)
             {
-                // BASIC_FRAMERATE is 10, so this is ordinary decimal digit extraction; 305 draws
-                // 5, 0, 3 right to left.
-                soatai = damage % BASIC_FRAMERATE;
-                damage /= BASIC_FRAMERATE;
+                // 305 draws 5, 0, 3 right to left.
+                soatai = damage % 10;
+                damage /= 10;
                 bmpParts.bmpCopyMask(bmpBack, setX - linenum * nbw,
                     setY + ((int)(16d * (Math.Cos((Math.PI / 12) * count)))),
                     partsX + soatai * nbw, partsY, nbw, nbh, 2);
@@ -1086,8 +1083,8 @@ namespace QuizGameBase
 
         protected void DrawHealNumber(Bitmap bmpBack, int damage, int setX, int setY, int count)
         {
-            int partsX = PARTS_SKILLPLATE_BLUE_X;
-            int partsY = FONT_SIZE * 4 + 32;
+            int partsX = 80;
+            int partsY = 128;
             int nbw = 24;
             int nbh = 32;
             int soatai = 0;
@@ -1098,7 +1095,7 @@ namespace QuizGameBase
             int linenum = 0;
             while (freeDame > 0)
             {
-                soatai = freeDame % BASIC_FRAMERATE;
+                soatai = freeDame % 10;
                 freeDame /= 10;
                 bmpParts.bmpCopyMask(bmpBack, setX - linenum * nbw,
                     setY + ((int)(16d * (Math.Cos((Math.PI / 12) * count)))),
@@ -1117,7 +1114,7 @@ namespace QuizGameBase
         protected void DrawDamageMiss(Bitmap bmpBack, int setX, int setY, int count)
         {
             int partsX = 0;
-            int partsY = FONT_SIZE * 4 + 32;
+            int partsY = 128;
             // The miss graphic is one 72-pixel piece, three digit widths.
             int nbw = 24 * 3;
             int nbh = 32;

@@ -185,7 +185,7 @@ namespace QuizGameBase {
 			}
 			// Source Y is IMG_START_SPACEY + 48 * iChangeNumber, so hover moves the copy from Y 0
 			// to Y 48 in the sheet.
-			bmpStart.bmpCopyMask(bmpBack, (int)rectStart.Left, (int)rectStart.Top, IMG_START_SPACEX, IMG_START_SPACEY + (IMG_SIZEY * iChangeNumber), IMG_SIZEX, IMG_SIZEY, 2);
+			bmpStart.bmpCopyMask(bmpBack, rectStart.Left, rectStart.Top, IMG_START_SPACEX, IMG_START_SPACEY + (IMG_SIZEY * iChangeNumber), IMG_SIZEX, IMG_SIZEY, 2);
 
 		}
 
@@ -198,7 +198,7 @@ namespace QuizGameBase {
 			if (blSelLoad == true) {
 				iChangeNumber = 1;
 			}
-			bmpStart.bmpCopyMask(bmpBack, (int)rectLoad.Left, (int)rectLoad.Top, IMG_LOAD_SPACEX, IMG_LOAD_SPACEY + (IMG_SIZEY * iChangeNumber), IMG_SIZEX, IMG_SIZEY, 2);
+			bmpStart.bmpCopyMask(bmpBack, rectLoad.Left, rectLoad.Top, IMG_LOAD_SPACEX, IMG_LOAD_SPACEY + (IMG_SIZEY * iChangeNumber), IMG_SIZEX, IMG_SIZEY, 2);
 		}
 		/// <summary>
 		/// 終わるを書き込む
@@ -209,7 +209,7 @@ namespace QuizGameBase {
 			if (blSelEnd == true) {
 				iChangeNumber = 1;
 			}
-			bmpStart.bmpCopyMask(bmpBack, (int)rectEnd.Left, (int)rectEnd.Top, IMG_END_SPACEX, IMG_END_SPACEY
+			bmpStart.bmpCopyMask(bmpBack, rectEnd.Left, rectEnd.Top, IMG_END_SPACEX, IMG_END_SPACEY
 				+ (IMG_SIZEY * iChangeNumber), IMG_SIZEX, IMG_SIZEY, 2);
 
 		}

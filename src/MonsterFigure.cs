@@ -129,18 +129,18 @@ namespace QuizGameBase
             // highlighted frame and Y 0 the normal one, both 96x48 at the same source X of 352.
             if (_Cursol == CursolMode.MODE_BACK)
             {
-                bmpParts.bmpCopy(bmpBack, SIZE_BATTLE_X, 8, 352, 48, 96, 48);
+                bmpParts.bmpCopy(bmpBack, 512, 8, 352, 48, 96, 48);
             }
             else
             {
-                bmpParts.bmpCopy(bmpBack, SIZE_BATTLE_X, 8, 352, 0, 96, 48);
+                bmpParts.bmpCopy(bmpBack, 512, 8, 352, 0, 96, 48);
             }
 
             DrawChar(bmpBack, _TitleText, 16, 16);
 
             // This draws a 96x32 icon strip from row 5 of the param icon sheet (5 * 32 = 160) at
             // (0, 288), just above the first figure row at Y 336.
-            bmpParts.bmpCopy(bmpBack, 0, 288, PARTS_PARAM_ICON_Y, 5 * 32, 96, 32);
+            bmpParts.bmpCopy(bmpBack, 0, 288, 416, 5 * 32, 96, 32);
 
             // With nothing or only the back icon under the cursor, the waiting message is shown.
             // Otherwise the guide frame is drawn, and the selected figure's details are drawn over
@@ -214,7 +214,7 @@ namespace QuizGameBase
             FigurePicture = new BitMapImage8Bit(GetFilePath(IMG_FIGURE), gpal.AppPalette);
             // The click area for the back icon has the same position and 96x48 size as the icon
             // drawn in Draw, so the hit area and the image stay aligned.
-            this.rectBackIcon = new Rectangle(SIZE_BATTLE_X, 8, 96, 48);
+            this.rectBackIcon = new Rectangle(512, 8, 96, 48);
             CreateFigureRegion();
         }
 
@@ -458,9 +458,9 @@ namespace QuizGameBase
             switch (Number)
             {
                 case 0:
-                    return new Point(PARTS_WINDOWCLICK_STARTX, 0);
+                    return new Point(8 * 32, 0);
                 case 1:
-                    return new Point(PARTS_WINDOWCLICK_STARTX, 1 * 32);
+                    return new Point(8 * 32, 1 * 32);
                 case 2:
                     return new Point(1 * 32, 2 * 32);
                 case 3:
@@ -470,7 +470,7 @@ namespace QuizGameBase
                 case 5:
                     return new Point(7 * 32, 3 * 32);
                 case 6:
-                    return new Point(PARTS_WINDOWCLICK_STARTX, 3 * 32);
+                    return new Point(8 * 32, 3 * 32);
                 case 7:
                     return new Point(9 * 32, 3 * 32);
                 case 8:                    
@@ -555,7 +555,7 @@ namespace QuizGameBase
                 case 28:
                     return new Point(7 * 32, 2 * 32);
                 case 29:
-                    return new Point(PARTS_WINDOWCLICK_STARTX, 2 * 32);
+                    return new Point(8 * 32, 2 * 32);
                 case 30:
                     return new Point(9 * 32, 2 * 32);
                 case 31:

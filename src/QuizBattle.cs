@@ -982,7 +982,7 @@ namespace QuizGameBase {
             // The result mark is 64 wide and 56 tall. Rows 160 and 216 in the parts image hold the
             // correct and incorrect marks.
             bmpParts.bmpCopyMask(bmpBack, intXPos, intYPos, intStartX,
-                intStartY, RESULT_SIZE_TIMEUP_Y, 56, 2);
+                intStartY, 64, 56, 2);
 
         }
 
@@ -1044,7 +1044,7 @@ namespace QuizGameBase {
                                 16 * (DAMAGE_COUNT_MAX - DamCount) /
                                 12.0),
                             pt.X, pt.Y,
-                            RESULT_SIZE_TIMEUP_Y,
+                            64,
                             (int)(16 - 16 * (DAMAGE_COUNT_MAX - DamCount) /
                                 12.0), 2);
                     } else {
@@ -1052,7 +1052,7 @@ namespace QuizGameBase {
                             SET_DAMAGE_ENEMY_Y - (int)(16 -
                                 16 * (DAMAGE_COUNT_MAX - DamCount) /
                                 12.0), pt.X, pt.Y,
-                            RESULT_SIZE_TIMEUP_Y,
+                            64,
                             (int)(16 - 16 * (DAMAGE_COUNT_MAX - DamCount) /
                                 12.0), 2);
                     }
@@ -1062,7 +1062,7 @@ namespace QuizGameBase {
                             SET_DAMAGE_ENEMY_Y - (int)(16 -
                                 16 * (DAMAGE_COUNT_MAX - DamCount) /
                                 12.0), pt.X, pt.Y,
-                            RESULT_SIZE_TIMEUP_Y,
+                            64,
                             (int)(16 - 16 * (DAMAGE_COUNT_MAX - DamCount) /
                                 12.0), 2);
                     } else {
@@ -1070,7 +1070,7 @@ namespace QuizGameBase {
                             SET_DAMAGE_CHAR_Y - (int)(16 -
                                 16 * (DAMAGE_COUNT_MAX - DamCount) /
                                 12.0), pt.X, pt.Y,
-                            RESULT_SIZE_TIMEUP_Y,
+                            64,
                             (int)(16 - 16 * (DAMAGE_COUNT_MAX - DamCount) /
                                 12.0), 2);
                     }
@@ -1167,7 +1167,7 @@ namespace QuizGameBase {
             bmpParts.bmpCopyMask(bmpBack, SET_DAMAGE_ENEMY_X,
                 SET_DAMAGE_ENEMY_Y - (int)(32 -
                     16 * (DAMAGE_COUNT_MAX - DamCount) /
-                    12.0), 320, 576, RESULT_SIZE_TIMEUP_Y,
+                    12.0), 320, 576, 64,
                 (int)(16 - 16 * (DAMAGE_COUNT_MAX - DamCount) / 12.0), 2);
         }
         /// <summary>
@@ -1190,7 +1190,7 @@ namespace QuizGameBase {
             // DamCount 6 gives height 16, drawn from y 264.
             bmpParts.bmpCopyMask(bmpBack, SET_DAMAGE_ENEMY_X - 2,
                 280 - (int)(32 - 32 * (DAMAGE_COUNT_MAX - DamCount) / 12.0),
-                320, 384, RESULT_SIZE_TIMEUP_Y,
+                320, 384, 64,
                 (int)(32 - 32 * (DAMAGE_COUNT_MAX - DamCount) / 12.0), 2);
             // While counting, eight 8x8 sparks move out from (80, 260) by up to 32 horizontally
             // and 24 vertically. At DamCount 12 they would reach their full spread, but they are

@@ -118,12 +118,12 @@ namespace QuizGameBase
 			if (gpal.Answer == true)
 			{
 				// 正解アニメ呼び出し
-				ResultAnime = new AnimeObject(new Point(0, 160), new Size(RESULT_SIZE_TIMEUP_Y, 56), 5, ANIME_FRAMERATE);
+				ResultAnime = new AnimeObject(new Point(0, 160), new Size(64, 56), 5, ANIME_FRAMERATE);
             }
 			else
 			{
 				// 不正解アニメ呼び出し
-				ResultAnime = new AnimeObject(new Point(0, 216), new Size(RESULT_SIZE_TIMEUP_Y, 56), 5, ANIME_FRAMERATE);
+				ResultAnime = new AnimeObject(new Point(0, 216), new Size(64, 56), 5, ANIME_FRAMERATE);
 			}
 			
 			ResultAnime.SetStart(0);

@@ -35,7 +35,7 @@ public class SaveMode: FieldModeMain
 		DrawBackWindow(bmpBack, 0, 320, 20, 5, 0, 0);
 
 		DrawCharStatus(bmpBack);
-		DrawBackWindow(bmpBack, SIZE_BATTLE_X, 368, 4, 3, 0, 0);
+		DrawBackWindow(bmpBack, 512, 368, 4, 3, 0, 0);
 		DrawChar(bmpBack, strYes, 556, 388);
 		DrawChar(bmpBack, strNo, 556, 424);
 

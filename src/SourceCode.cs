@@ -625,7 +625,7 @@ namespace QuizGameBase
                 DrawGoldIcon(bmpTemp, 32, 392);
                 DrawNumberText(bmpTemp, gpal.EnemyParam.Gold, 188, 400);
                 DrawLine(bmpTemp, 32, 454, 4);
-                DrawExpIcon(bmpTemp, 32, PARTS_SKILLPLATE_GLAY_Y);
+                DrawExpIcon(bmpTemp, 32, 424);
                 DrawNumberText(bmpTemp, GetExp, 188, 432);
             }
             DrawGage(bmpTemp, gpal.LastTime, 62, 57, true);

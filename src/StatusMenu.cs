@@ -100,19 +100,19 @@ namespace QuizGameBase
             DrawBackWindow(bmpBack, 0, 0, 20, 2, 0, 0);
 
             // ステータス部分のウィンドウ
-            DrawBackWindow(bmpBack, 0, BACKBUTTON_WIDTH, 8, 13, 0, 0);
+            DrawBackWindow(bmpBack, 0, 64, 8, 13, 0, 0);
 
             // パラメタアップ用アイコン
-            DrawBackWindow(bmpBack, PARTS_WINDOWCLICK_STARTX, BACKBUTTON_WIDTH, 4, 4, 0, 0);
+            DrawBackWindow(bmpBack, 256, 64, 4, 4, 0, 0);
 
             // サブキャラの表示用ウィンドウ
-            DrawBackWindow(bmpBack, 384, BACKBUTTON_WIDTH, 8, 4, 0, 0);
+            DrawBackWindow(bmpBack, 384, 64, 8, 4, 0, 0);
 
             // 所持アイテム表示用ウィンドウ
-            DrawBackWindow(bmpBack, PARTS_WINDOWCLICK_STARTX, 192, 12, 5, 0, 0);
+            DrawBackWindow(bmpBack, 256, 192, 12, 5, 0, 0);
 
             // 取得ドロップアイテム一覧用ウィンドウ
-            DrawBackWindow(bmpBack, PARTS_WINDOWCLICK_STARTX, 352, 12, 4, 0, 0);
+            DrawBackWindow(bmpBack, 256, 352, 12, 4, 0, 0);
 
             // ボタン情報の描画処理
             DrawButtons(bmpBack);
@@ -121,13 +121,13 @@ namespace QuizGameBase
             DrawCharStatus(bmpBack);
 
             // キャラクタの着けているトークンの情報
-            DrawToken(bmpBack, 288, BACKBUTTON_HEIGHT * 3);
+            DrawToken(bmpBack, 288, 96);
 
             // キャラクタの持っているキーアイテムの情報
             DrawKeyItem(bmpBack, 288, 192);
 
             // サブキャラの描画を行う
-            DrawSpecialPanel(bmpBack, 384, BACKBUTTON_WIDTH);
+            DrawSpecialPanel(bmpBack, 384, 64);
 
             // プロフィール情報入力
             DrawChar(bmpBack, new int[] {307, 408, 2505, 405, 307}, 12, 12);
@@ -175,13 +175,13 @@ namespace QuizGameBase
             this.rectIdeUp = new Rectangle(208, 366, BUTTON_SIZE, BUTTON_SIZE);
             // The position of this button must stay distinct from the other four; DrawButtons
             // finds each button's index by value.
-            this.rectTecUp = new Rectangle(208, PARTS_PARAM_ICON_Y, BUTTON_SIZE, BUTTON_SIZE);
+            this.rectTecUp = new Rectangle(208, 416, BUTTON_SIZE, BUTTON_SIZE);
 
             // 戻るボタン
-            this.rectBack = new Rectangle(560, BACKBUTTON_WIDTH / 4, BACKBUTTON_WIDTH, BACKBUTTON_HEIGHT);
+            this.rectBack = new Rectangle(560, 16, BACKBUTTON_WIDTH, BACKBUTTON_HEIGHT);
 
             // サブキャラ表示部分
-            this.rectSpecial = new Rectangle(384, BACKBUTTON_WIDTH, PARTS_WINDOWCLICK_STARTX, BACKBUTTON_HEIGHT * 4);
+            this.rectSpecial = new Rectangle(384, 64, 256, 128);
 
             // アイテム入手状況ウィンドウの参照情報
             this.rectItem = new Rectangle[32];
@@ -196,7 +196,7 @@ namespace QuizGameBase
             }
 
             // レベルアップアニメーションの初期化
-            this.aobjLevelUp = new AnimeObject(new Point(288, 0), new Size(BACKBUTTON_WIDTH, BUTTON_SIZE / 2), 4, 5);
+            this.aobjLevelUp = new AnimeObject(new Point(288, 0), new Size(64, 16), 4, 5);
         }
 
         /// <summary>
@@ -224,16 +224,16 @@ namespace QuizGameBase
         private void DrawSpecialPanel(Bitmap bmpBack, int SetX, int SetY)
         {
             // 普通の枠組みを描く
-            this.bmpParts.bmpCopy(bmpBack, SetX, SetY, PARTS_PARAM_ICON_Y, 4 * (BACKBUTTON_WIDTH / 2), 96, 32);
+            this.bmpParts.bmpCopy(bmpBack, SetX, SetY, 416, 128, 96, 32);
 
             // 下線を描く
-            this.DrawUnderLine(bmpBack, SetX + BUTTON_SIZE / 2, SetY + 80, 4);
+            this.DrawUnderLine(bmpBack, SetX + 16, SetY + 80, 4);
 
             // アイコンの描画処理を行う
-            this.DrawParamIcon(bmpBack, SetX + BUTTON_SIZE / 2, SetY + 54, PARAMICONLIST.ICO_PROTECT);
+            this.DrawParamIcon(bmpBack, SetX + 16, SetY + 54, PARAMICONLIST.ICO_PROTECT);
 
             // もしサブキャラ持ってたら
-            DrawProtectIcon(bmpBack, SetX + BACKBUTTON_WIDTH, SetY + 54, (Protect)this.gpal.HeroParam.ProtectKind);
+            DrawProtectIcon(bmpBack, SetX + 64, SetY + 54, (Protect)this.gpal.HeroParam.ProtectKind);
         }
 
         /// <summary>
@@ -243,36 +243,36 @@ namespace QuizGameBase
         private void DrawToken(Bitmap bmpBack, int setX, int setY)
         {
             // 枠組みを描く
-            this.bmpParts.bmpCopy(bmpBack, setX - (BACKBUTTON_WIDTH / 2), setY - 32, 288, 128, 4 * (BACKBUTTON_WIDTH / 2), 32);
+            this.bmpParts.bmpCopy(bmpBack, setX - 32, setY - 32, 288, 128, 128, 32);
 
             // トークンの描画
             if (this.gpal.EventSwitch.GetFlagState(10) == false)
             {
                 // Each token has two tiles in the parts sheet, stacked 32 pixels apart: the one at
                 // y 352 is shown while the switch is off, and the one at y 320 once it is on.
-                this.bmpParts.bmpCopyMask(bmpBack, setX + BUTTON_SIZE / 2, setY + BUTTON_SIZE / 2, PARTS_WINDOWCLICK_STARTX, 352, BUTTON_SIZE, BUTTON_SIZE, 2);
+                this.bmpParts.bmpCopyMask(bmpBack, setX + 16, setY + 16, 256, 352, BUTTON_SIZE, BUTTON_SIZE, 2);
             }
             else
             {
-                this.bmpParts.bmpCopyMask(bmpBack, setX + BUTTON_SIZE / 2, setY + BUTTON_SIZE / 2, PARTS_WINDOWCLICK_STARTX, 320, BUTTON_SIZE, BUTTON_SIZE, 2);
+                this.bmpParts.bmpCopyMask(bmpBack, setX + 16, setY + 16, 256, 320, BUTTON_SIZE, BUTTON_SIZE, 2);
             }
             // The second and third tokens share one row, 48 pixels below the first, and sit 32
             // pixels apart.
             if (this.gpal.EventSwitch.GetFlagState(27) == false)
             {
-                this.bmpParts.bmpCopyMask(bmpBack, setX, setY + BACKBUTTON_HEIGHT + 16 , 288, 352, BUTTON_SIZE, BUTTON_SIZE, 2);
+                this.bmpParts.bmpCopyMask(bmpBack, setX, setY + 48 , 288, 352, BUTTON_SIZE, BUTTON_SIZE, 2);
             }
             else
             {
-                this.bmpParts.bmpCopyMask(bmpBack, setX, setY + BACKBUTTON_HEIGHT + 16, 288, 320, BUTTON_SIZE, BUTTON_SIZE, 2);
+                this.bmpParts.bmpCopyMask(bmpBack, setX, setY + 48, 288, 320, BUTTON_SIZE, BUTTON_SIZE, 2);
             }
             if (this.gpal.EventSwitch.GetFlagState(80) == false)
             {
-                this.bmpParts.bmpCopyMask(bmpBack, setX + BUTTON_SIZE , setY + BACKBUTTON_HEIGHT + 16, 320, 352, BUTTON_SIZE, BUTTON_SIZE, 2);
+                this.bmpParts.bmpCopyMask(bmpBack, setX + 32, setY + 48, 320, 352, BUTTON_SIZE, BUTTON_SIZE, 2);
             }
             else
             {
-                this.bmpParts.bmpCopyMask(bmpBack, setX + BUTTON_SIZE, setY + BACKBUTTON_HEIGHT + 16, 320, 320, BUTTON_SIZE, BUTTON_SIZE, 2);
+                this.bmpParts.bmpCopyMask(bmpBack, setX + 32, setY + 48, 320, 320, BUTTON_SIZE, BUTTON_SIZE, 2);
             }
         }
 
@@ -291,7 +291,7 @@ namespace QuizGameBase
             int[] keyI = this.GetItemSwitchs();
 
             // These are parts-sheet source coordinates, not screen coordinates.
-            int startX = PARTS_WINDOWCLICK_STARTX;
+            int startX = 256;
             int startY = 224;
             // Only items whose switch is on are drawn, but every slot is still checked for the
             // hover highlight.
@@ -302,8 +302,8 @@ namespace QuizGameBase
                     // The screen position is setX - 16 + col * 40 and setY + 40 + row * 40. With
                     // setX 288 and setY 192, this gives 272 + col * 40 and 232 + row * 40, the
                     // same grid as rectItem. The source tile is taken from a 32-pixel grid
-                    // starting at (PARTS_WINDOWCLICK_STARTX, 224).
-                    this.bmpParts.bmpCopyMask(bmpBack, setX + ( -BUTTON_SIZE / 2 + (cnt % 8) * 40 ), setY + 40 + (cnt / 8) * 40, startX + (cnt % 8) * BUTTON_SIZE, startY + (cnt / 8) * BUTTON_SIZE, BUTTON_SIZE, BUTTON_SIZE, 2);
+                    // starting at (256, 224).
+                    this.bmpParts.bmpCopyMask(bmpBack, setX + ( -16 + (cnt % 8) * 40 ), setY + 40 + (cnt / 8) * 40, startX + (cnt % 8) * BUTTON_SIZE, startY + (cnt / 8) * BUTTON_SIZE, BUTTON_SIZE, BUTTON_SIZE, 2);
                 }
 
                 // Item hover modes are 100 + slot index, so this marks the hovered slot. It is
@@ -312,7 +312,7 @@ namespace QuizGameBase
                 {
                     // The highlight is a single shared tile at (128, 480), placed at the same
                     // position as the item icon.
-                    this.bmpParts.bmpCopyMask(bmpBack, setX + (-BUTTON_SIZE / 2 + (cnt % 8) * 40), setY + 40 + (cnt / 8) * 40, 128, 480, BUTTON_SIZE, BUTTON_SIZE, 2);
+                    this.bmpParts.bmpCopyMask(bmpBack, setX + (-16 + (cnt % 8) * 40), setY + 40 + (cnt / 8) * 40, 128, 480, BUTTON_SIZE, BUTTON_SIZE, 2);
                 }
             }
         }
@@ -399,12 +399,12 @@ namespace QuizGameBase
                     if ((int)this.ico - 1 == Array.IndexOf(rect, cntr))
                     {
                         // マウスがボタンの上にある時(点灯)
-                        this.bmpParts.bmpCopy(bmpBack, cntr.Left, cntr.Top, PARTS_WINDOWCLICK_STARTX, 128, BUTTON_SIZE, BUTTON_SIZE);
+                        this.bmpParts.bmpCopy(bmpBack, cntr.Left, cntr.Top, 256, 128, BUTTON_SIZE, BUTTON_SIZE);
                     }
                     else
                     {
                         // いん(消灯)
-                        this.bmpParts.bmpCopy(bmpBack, cntr.Left, cntr.Top, PARTS_WINDOWCLICK_STARTX, 96, BUTTON_SIZE, BUTTON_SIZE);
+                        this.bmpParts.bmpCopy(bmpBack, cntr.Left, cntr.Top, 256, 96, BUTTON_SIZE, BUTTON_SIZE);
                     }
                 }
             }
@@ -528,7 +528,7 @@ namespace QuizGameBase
         {
             // Entry i is the event switch for item slot i, and the hovered item's texts are
             // selected by 100 + i. The last eight slots use switch 0.
-            return new int[] { 206, 8, 214, 226, 240, 219, 217, 222, 078, 234, 227, 229, 245, 243, 254, 238, 241, PARTS_WINDOWCLICK_STARTX, 267, 252, 099, 259, 265, 131, 0, 0, 0, 0, 0, 0, 0, 0 };
+            return new int[] { 206, 8, 214, 226, 240, 219, 217, 222, 078, 234, 227, 229, 245, 243, 254, 238, 241, 256, 267, 252, 099, 259, 265, 131, 0, 0, 0, 0, 0, 0, 0, 0 };
         }
 
         /// <summary>
