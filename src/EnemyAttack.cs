@@ -12,8 +12,8 @@ namespace QuizGameBase
 		private int _MaxAttack;
 		private int _MinAttack;
 		private int _AttackSkill;
-		private QuizGameBase.AttackLevel _IsEnable;
-		private QuizGameBase.FlexType _AttackType;
+		private AttackLevel _IsEnable;
+		private FlexType _AttackType;
 		private int[] _FlexTypeParam;
 
 		public int NowAttack
@@ -32,7 +32,7 @@ namespace QuizGameBase
 			}
 		}
 
-		public QuizGameBase.AttackLevel IsEnable
+		public AttackLevel IsEnable
 		{
 			set
 			{
@@ -48,36 +48,36 @@ namespace QuizGameBase
 		{
 			// A default-built attack is marked NotRegistry, so callers can tell an empty slot from
 			// a configured one.
-			this._IsEnable = QuizGameBase.AttackLevel.NotRegistry;
+			this._IsEnable = AttackLevel.NotRegistry;
 		}
 
-		public EnemyAttack(int Max, int Min, int AttackSkillIndex, QuizGameBase.FlexType Type, int[] FlexParam)
+		public EnemyAttack(int Max, int Min, int AttackSkillIndex, FlexType Type, int[] FlexParam)
 		{
 			this._MaxAttack = Max;
 			this._MinAttack = Min;
 			this._AttackSkill = AttackSkillIndex;
 			this._AttackType = Type;
 			this._FlexTypeParam = FlexParam;
-			this._IsEnable = QuizGameBase.AttackLevel.AttackOK;
+			this._IsEnable = AttackLevel.AttackOK;
 		}
 
 		public void SelectAttack()
 		{
-			if (this._AttackType == QuizGameBase.FlexType.Fixed)
+			if (this._AttackType == FlexType.Fixed)
 			{
 				this._NowAttack = this._MaxAttack;
 			}
-			else if (this._AttackType == QuizGameBase.FlexType.Flex)
+			else if (this._AttackType == FlexType.Flex)
 			{
-				// Random.Next(num) excludes num, so the result lies in [Min, Max-1] and Max is
+				// Random.Next(range) excludes range, so the result lies in [Min, Max-1] and Max is
 				// never reached; Max equal to Min gives Min, and Max below Min throws.
-				int num = this._MaxAttack - this._MinAttack;
+				int range = this._MaxAttack - this._MinAttack;
 				// A new Random per call is seeded from the clock, so calls close together can pick
 				// the same value.
-				System.Random random = new System.Random();
-				this._NowAttack = this._MinAttack + random.Next(num);
+				Random random = new Random();
+				this._NowAttack = this._MinAttack + random.Next(range);
 			}
-			else if (this._AttackType == QuizGameBase.FlexType.Shift)
+			else if (this._AttackType == FlexType.Shift)
 			{
 				// Shift adds FlexParam[0] each call and wraps to Min once Max is reached, e.g. Min
 				// 10, Max 30, step 10 gives 10, 20, then 10 again instead of 30.

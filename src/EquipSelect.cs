@@ -119,19 +119,19 @@ namespace QuizGameBase
 		{
 			Rectangle start_Rect = new Rectangle(START_BAR_X, 32, 24, 416);
 			UtilityCode.RectDraw8bitbmp(bmpBack, backColor, start_Rect);
-			int num = 0;
+			int row = 0;
 			// Builds the gauge from 32-pixel strips: row 0 is the top piece, rows 1-13 the middle
 			// and row 14 the bottom.
 			for (int i = 0; i < 15; i++)
 			{
-				this.bmpParts.bmpCopyMask(bmpBack, 512, i * 32, 0, num * 32, 128, 32, 2);
+				this.bmpParts.bmpCopyMask(bmpBack, 512, i * 32, 0, row * 32, 128, 32, 2);
 				if (i == 0)
 				{
-					num++;
+					row++;
 				}
 				else if (i == 13)
 				{
-					num++;
+					row++;
 				}
 			}
 			SkillBase skillBase = null;
@@ -156,14 +156,13 @@ namespace QuizGameBase
 
 		public void DrawSkillPlates(Bitmap bmpBack, int setX, int setY, int SelectNo)
 		{
-			int[] array = new int[3];
+			int[] equippedIds = new int[3];
 			// All three slots must hold a skill, because GetSkill(n).ID is read without a null
 			// check.
-			array[0] = this.gpal.HeroParam.GetSkill(0).ID;
-			array[1] = this.gpal.HeroParam.GetSkill(1).ID;
-			array[2] = this.gpal.HeroParam.GetSkill(2).ID;
-			int[] array2 = array;
-			bool flag = false;
+			equippedIds[0] = this.gpal.HeroParam.GetSkill(0).ID;
+			equippedIds[1] = this.gpal.HeroParam.GetSkill(1).ID;
+			equippedIds[2] = this.gpal.HeroParam.GetSkill(2).ID;
+			bool blEquipped = false;
 			for (int i = 0; i < 32; i++)
 			{
 				// Event flags 100-131 mark which of the 32 skills have been learned; only those
@@ -171,15 +170,15 @@ namespace QuizGameBase
 				if (this.gpal.EventSwitch.GetFlagState(100 + i))
 				{
 					this.DrawSkillImage(bmpBack, setX + 61 * (i % 8), setY + 66 * (i / 8), i);
-					flag = false;
-					for (int j = 0; j < array2.Length; j++)
+					blEquipped = false;
+					for (int j = 0; j < equippedIds.Length; j++)
 					{
-						if (array2[j] == i)
+						if (equippedIds[j] == i)
 						{
-							flag = true;
+							blEquipped = true;
 						}
 					}
-					if (flag)
+					if (blEquipped)
 					{
 						this.DrawEquipIcon(bmpBack, setX + 61 * (i % 8) + 24, setY + 66 * (i / 8) + 24);
 					}
@@ -280,26 +279,25 @@ namespace QuizGameBase
 		{
 			if (this.SelectSkillNo != -1)
 			{
-				int[] array = new int[3];
-				array[0] = this.gpal.HeroParam.GetSkill(0).ID;
-				array[1] = this.gpal.HeroParam.GetSkill(1).ID;
-				array[2] = this.gpal.HeroParam.GetSkill(2).ID;
-				int[] array2 = array;
-				bool flag = false;
-				int num = 0;
-				for (int i = 0; i < array2.Length; i++)
+				int[] equippedIds = new int[3];
+				equippedIds[0] = this.gpal.HeroParam.GetSkill(0).ID;
+				equippedIds[1] = this.gpal.HeroParam.GetSkill(1).ID;
+				equippedIds[2] = this.gpal.HeroParam.GetSkill(2).ID;
+				bool blEquipped = false;
+				int equippedSlot = 0;
+				for (int i = 0; i < equippedIds.Length; i++)
 				{
-					if (array2[i] == this.SelectSkillNo)
+					if (equippedIds[i] == this.SelectSkillNo)
 					{
-						flag = true;
-						num = i;
+						blEquipped = true;
+						equippedSlot = i;
 					}
 				}
 				// If the skill is already in another slot the two slots swap: that slot gets the
 				// current skill of the edited slot, then the edited slot gets the chosen skill.
-				if (flag)
+				if (blEquipped)
 				{
-					this.gpal.HeroParam.SetSkill(array2[this.gpal.SelectEquipSlot], this.gpal.HeroParam.GetMastery(array2[this.gpal.SelectEquipSlot]), num);
+					this.gpal.HeroParam.SetSkill(equippedIds[this.gpal.SelectEquipSlot], this.gpal.HeroParam.GetMastery(equippedIds[this.gpal.SelectEquipSlot]), equippedSlot);
 					this.gmNextMode = GameModeCode.MODE_EQUIP;
 					this.blChangeFlag = true;
 					this.gpal.HeroParam.SetSkill(this.SelectSkillNo, this.gpal.HeroParam.GetMastery(this.SelectSkillNo), this.gpal.SelectEquipSlot);

@@ -412,7 +412,7 @@ namespace QuizGameBase
                 rectStatusMenu, rectEquipMenu, rectSaveMenu, rectExitMenu, rectMonsterMenu
             };
 
-            bool flag = false;
+            bool blOnButton = false;
 
             //ループ
             for (int i = 0; i < ArRect.Length; i++)
@@ -424,12 +424,12 @@ namespace QuizGameBase
                     mem = (MENUMODE)i;
                     // There is no break, so if more than one rectangle matched, the later index
                     // would win. The buttons are stacked 64 pixels apart with height 64.
-                    flag = true;
+                    blOnButton = true;
                 }
             }
             // If no button is under the cursor, the help window and highlight are cleared for this
             // frame.
-            if (!flag)
+            if (!blOnButton)
             {
                 mem = MENUMODE.MENU_NONE;
             }

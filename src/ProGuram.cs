@@ -1004,44 +1004,44 @@ namespace QuizGameBase {
                     break;
             }
             //条件を満たしていたらtrue
-            bool flag = false;
+            bool blSatisfied = false;
             switch ((PARAM_SWITCH)SwitchKind) {
                 case PARAM_SWITCH.Big:
                     if (ParamValue < targetValue) {
-                        flag = true;
+                        blSatisfied = true;
                     }
                     break;
                 case PARAM_SWITCH.Equal:
                     if (ParamValue == targetValue) {
-                        flag = true;
+                        blSatisfied = true;
                     }
                     break;
                 case PARAM_SWITCH.MoreBig:
                     if (ParamValue <= targetValue) {
-                        flag = true;
+                        blSatisfied = true;
                     }
                     break;
                 case PARAM_SWITCH.MoreSmall:
                     if (targetValue <= ParamValue) {
-                        flag = true;
+                        blSatisfied = true;
                     }
                     break;
                 case PARAM_SWITCH.Not:
                     if (targetValue != ParamValue) {
-                        flag = true;
+                        blSatisfied = true;
                     }
                     break;
                 case PARAM_SWITCH.Small:
                     if (targetValue < ParamValue) {
-                        flag = true;
+                        blSatisfied = true;
                     }
                     break;
                 default:
                     // An unknown SwitchKind always counts as satisfied.
-                    flag = true;
+                    blSatisfied = true;
                     break;
             }
-            return flag;
+            return blSatisfied;
         }
 
 
