@@ -360,8 +360,8 @@ namespace QuizGameBase
 
             DrawUnderLine(bmpBack, 16, 46, 4);
             DrawParamIcon(bmpBack, 16, 16, PARAMICONLIST.ICO_NAME);
-            int[] hoge = new int[] { 105, 409, 905 };
-            DrawChar(bmpBack, hoge, 56, 24);
+            int[] nameText = new int[] { 105, 409, 905 };
+            DrawChar(bmpBack, nameText, 56, 24);
 
             DrawUnderLine(bmpBack, 320, 46, 6);
             DrawParamIcon(bmpBack, 320, 16, PARAMICONLIST.ICO_GOLD);

@@ -287,18 +287,18 @@ namespace QuizGameBase
 		}
 		#endregion protected void DrawProtectIcon(Bitmap bmpBack, int SetX, int SetY, Protect ptNow)
 
-		#region protected void DrawBackWindow(Bitmap bmpBack, int startSrcX, int startSrcY, int blockX, int blockY, int partsPosX, int partsPosY)
+		#region protected void DrawBackWindow(Bitmap bmpBack, int setX, int setY, int blockX, int blockY, int partsPosX, int partsPosY)
 		/// <summary>
 		/// 背景となるウィンドウ枠を出現
 		/// </summary>
 		/// <param name="bmpBack"></param>
-		/// <param name="startSrcX"></param>
-		/// <param name="startSrcY"></param>
+		/// <param name="setX"></param>
+		/// <param name="setY"></param>
 		/// <param name="blockX"></param>
 		/// <param name="blockY"></param>
 		/// <param name="partsPosX"></param>
 		/// <param name="partsPosY"></param>
-		protected void DrawBackWindow(Bitmap bmpBack, int startSrcX, int startSrcY, int blockX, int blockY, int partsPosX, int partsPosY)
+		protected void DrawBackWindow(Bitmap bmpBack, int setX, int setY, int blockX, int blockY, int partsPosX, int partsPosY)
 		{
 			// 保管した画像をコピー
 			int PartsX	= partsPosX;
@@ -369,10 +369,10 @@ namespace QuizGameBase
 			// 背景をコピー
 			for (int j = 0; j < blockY; j++)
 			{
-				int nY = j * FieldModeMain.SIZE_WINDOW_Y + startSrcY;
+				int nY = j * FieldModeMain.SIZE_WINDOW_Y + setY;
 				for (int i = 0; i < blockX; i++)
 				{
-					int nX = i * FieldModeMain.SIZE_WINDOW_X + startSrcX;
+					int nX = i * FieldModeMain.SIZE_WINDOW_X + setX;
 					this.bmpParts.bmpCopy(bmpBack, nX, nY, rec[nCount].Left, rec[nCount].Top, rec[nCount].Width, rec[nCount].Height);
 					// After the first column, the middle cell is used. Reaching blockX - 2 steps
 					// to the right cell for the last column, so a full frame needs blockX of at
@@ -400,7 +400,7 @@ namespace QuizGameBase
 			}
 		}
 
-		#endregion protected void DrawBackWindow(Bitmap bmpBack, int startSrcX, int startSrcY, int blockX, int blockY, int partsPosX, int partsPosY)
+		#endregion protected void DrawBackWindow(Bitmap bmpBack, int setX, int setY, int blockX, int blockY, int partsPosX, int partsPosY)
 
 		#region protected void DrawNumber(Bitmap bmpBack, int DrawNumber, int setX, int setY)
 		/// <summary>

@@ -508,10 +508,10 @@ namespace QuizGameBase
 
         /// <summary>
         /// Builds a window out of a 3x3 set of 32-pixel tiles, corners, edges and center, taken
-        /// from partsPosX and partsPosY in the parts image. startSrcX and startSrcY are the
-        /// destination position on bmpBack despite their names.
+        /// from partsPosX and partsPosY in the parts image, and draws it at setX and setY on
+        /// bmpBack.
         /// </summary>
-        protected void DrawBackWindow(Bitmap bmpBack, int startSrcX, int startSrcY, int blockX, int blockY
+        protected void DrawBackWindow(Bitmap bmpBack, int setX, int setY, int blockX, int blockY
             , int partsPosX, int partsPosY)
         {
             int intLeft = partsPosX;
@@ -531,10 +531,10 @@ namespace QuizGameBase
             int partsNum = 0;
             for (int y = 0; y < blockY; y++)
             {
-                int tryY = y * SIZE_WINDOW_Y + startSrcY;
+                int tryY = y * SIZE_WINDOW_Y + setY;
                 for (int x = 0; x < blockX; x++)
                 {
-                    int tryX = x * SIZE_WINDOW_X + startSrcX;
+                    int tryX = x * SIZE_WINDOW_X + setX;
                     bmpParts.bmpCopy(bmpBack, tryX, tryY, rectBackParts[partsNum].Left, rectBackParts[partsNum].Top
                         , rectBackParts[partsNum].Width, rectBackParts[partsNum].Height);
                     // Within a row, tile column 0 is the left edge, columns 1 to blockX-2 are the
@@ -997,16 +997,16 @@ namespace QuizGameBase
             int partsY = 384;
             int nbw = 8;
             int nbh = 16;
-            int soatai = 0;
+            int digit = 0;
 
             int linenum = 0;
             // Digits are emitted least significant first, each 8 pixels further left; 0 or a
             // negative value draws nothing.
             while (DrawNumber > 0)
             {
-                soatai = DrawNumber % 10;
+                digit = DrawNumber % 10;
                 DrawNumber /= 10;
-                bmpParts.bmpCopyMask(bmpBack, setX - linenum * nbw, setY, partsX + soatai * nbw, partsY, nbw, nbh, 2);
+                bmpParts.bmpCopyMask(bmpBack, setX - linenum * nbw, setY, partsX + digit * nbw, partsY, nbw, nbh, 2);
                 linenum++;
             }
         }
@@ -1066,17 +1066,17 @@ namespace QuizGameBase
             int partsY = 96;
             int nbw = 24;
             int nbh = 32;
-            int soatai = 0;
+            int digit = 0;
 
             int linenum = 0;
             while (damage > 0)
             {
                 // 305 draws 5, 0, 3 right to left.
-                soatai = damage % 10;
+                digit = damage % 10;
                 damage /= 10;
                 bmpParts.bmpCopyMask(bmpBack, setX - linenum * nbw,
                     setY + ((int)(16d * (Math.Cos((Math.PI / 12) * count)))),
-                    partsX + soatai * nbw, partsY, nbw, nbh, 2);
+                    partsX + digit * nbw, partsY, nbw, nbh, 2);
                 linenum++;
             }
         }
@@ -1087,7 +1087,7 @@ namespace QuizGameBase
             int partsY = 128;
             int nbw = 24;
             int nbh = 32;
-            int soatai = 0;
+            int digit = 0;
 
             // Heal amounts arrive negative and are flipped before drawing; a positive value draws
             // nothing.
@@ -1095,11 +1095,11 @@ namespace QuizGameBase
             int linenum = 0;
             while (freeDame > 0)
             {
-                soatai = freeDame % 10;
+                digit = freeDame % 10;
                 freeDame /= 10;
                 bmpParts.bmpCopyMask(bmpBack, setX - linenum * nbw,
                     setY + ((int)(16d * (Math.Cos((Math.PI / 12) * count)))),
-                    partsX + soatai * nbw, partsY, nbw, nbh, 2);
+                    partsX + digit * nbw, partsY, nbw, nbh, 2);
                 linenum++;
             }
         }
@@ -1237,7 +1237,7 @@ namespace QuizGameBase
         protected void DrawNumberText(Bitmap bmpBack, int DrawNumber, int setX, int setY)
         {
             int linewidth = 24;
-            int soatai = 0;
+            int digit = 0;
             // Maps decimal digits 0 to 9 to font codes, reusing CHAR_1 to CHAR_4 for 1 to 4.
             int[] signs = { 
                  0x960, CHAR_1, CHAR_2, CHAR_3, CHAR_4, 0x9c4, 0x9c5, 0x9c6, 0x9c7, 0x9c8
@@ -1247,9 +1247,9 @@ namespace QuizGameBase
             // As with DrawNumber, zero or negative values draw nothing.
             while (DrawNumber > 0)
             {
-                soatai = DrawNumber % 10;
+                digit = DrawNumber % 10;
                 DrawNumber /= 10;
-                TextFont.DrawChar(bmpBack, setX - nextLine * linewidth, setY, signs[soatai]);
+                TextFont.DrawChar(bmpBack, setX - nextLine * linewidth, setY, signs[digit]);
                 nextLine++;
             }
         }
@@ -1552,62 +1552,62 @@ namespace QuizGameBase
         protected void DrawMasteryGage(Bitmap bmp, int Mastery, int Level, int Left, int Top)
         {
             int line = 120;
-            int sux = 8;
+            int pieceSize = 8;
             int MaxScore = 999;
 
-            // gagePositionX is passed as the fill color; Level selects the color and the label
-            // source, with any level outside 1 to 4 using Level 1's values.
-            int gagePositionX = 58;
+            // Level selects the fill color and the label source, with any level outside 1 to 4
+            // using Level 1's values.
+            int gageColor = 58;
             int gageNumberX = 336;
             int gageNumberY = 464;
             if(Level == 1)
             {
-                gagePositionX = 58;
+                gageColor = 58;
                 gageNumberX = 336;
                 gageNumberY = 464;
             }
             if (Level == 2)
             {
-                gagePositionX = 34;
+                gageColor = 34;
                 gageNumberX = 360;
                 gageNumberY = 464;
             }
             if (Level == 3)
             {
-                gagePositionX = 234;
+                gageColor = 234;
                 gageNumberX = 336;
                 gageNumberY = 472;
             }
             if (Level == 4)
             {
-                gagePositionX = 26;
+                gageColor = 26;
                 gageNumberX = 360;
                 gageNumberY = 472;
             }
 
             Rectangle GageMaxRect = new Rectangle(
-                Left + sux / 2, Top + sux / 2,
-                (int)((double)line * ((double)Mastery / (double)MaxScore)), sux);
+                Left + pieceSize / 2, Top + pieceSize / 2,
+                (int)((double)line * ((double)Mastery / (double)MaxScore)), pieceSize);
 
-            UtilityCode.RectDraw8bitbmp(bmp, gagePositionX, GageMaxRect.Left,
+            UtilityCode.RectDraw8bitbmp(bmp, gageColor, GageMaxRect.Left,
                 GageMaxRect.Top, GageMaxRect.Width, GageMaxRect.Height);
 
             bmpParts.bmpCopyMask(bmp, Left, Top,
-            320, 480, sux, sux * 2, 2);
+            320, 480, pieceSize, pieceSize * 2, 2);
             // Frame is a left cap, 13 middle pieces and a right cap, 15 * 8 = 120 pixels, matching
             // the fill length.
             for (int x = 0; x < 13; x++)
             {
-                bmpParts.bmpCopyMask(bmp, Left + sux + x * sux, Top,
-                    320 + sux, 480, sux, sux * 2, 2);
+                bmpParts.bmpCopyMask(bmp, Left + pieceSize + x * pieceSize, Top,
+                    320 + pieceSize, 480, pieceSize, pieceSize * 2, 2);
             }
-            bmpParts.bmpCopyMask(bmp, Left + sux * 14, Top,
-            320 + sux * 2, 480, sux, sux * 2, 2);
+            bmpParts.bmpCopyMask(bmp, Left + pieceSize * 14, Top,
+            320 + pieceSize * 2, 480, pieceSize, pieceSize * 2, 2);
 
             bmpParts.bmpCopyMask(bmp, Left, Top - 6, 344, 480, 24, 7, 2);
             bmpParts.bmpCopyMask(bmp, Left + 32, Top - 6, 344, 488, 37, 7, 2);
 
-            bmpParts.bmpCopyMask(bmp, Left + 48, Top + sux / 2,
+            bmpParts.bmpCopyMask(bmp, Left + 48, Top + pieceSize / 2,
                 gageNumberX, gageNumberY, 24, 7, 2);
         }
     }

@@ -234,17 +234,16 @@ namespace QuizGameBase
 		}
 		#endregion
 
-		#region public bool blEmpty
+		#region public bool HasQuestion
 		/// <summary>
 		/// 問題文があるかどうか判定
 		/// </summary>
-		public bool blEmpty
+		public bool HasQuestion
 		{
 			get
 			{
-				// True means the question has text, the opposite of what the name suggests; see
-				// CheckEmpty.
-				return CheckEmpty();
+				// True means the question has text; see CheckQuestion.
+				return CheckQuestion();
 			}
 		}
 		#endregion
@@ -428,7 +427,7 @@ namespace QuizGameBase
 		}
 		#endregion public void SetQuestion()
 
-		#region private bool CheckEmpty()
+		#region private bool CheckQuestion()
 		/// <summary>
 		/// 問題文があるかどうかでチェックをしておく
 		/// これでデータがあるかどうか判定
@@ -437,7 +436,7 @@ namespace QuizGameBase
 		/// 問題文がある＝＞trueを返す
 		/// </summary>
 		/// <returns></returns>
-		private bool CheckEmpty()
+		private bool CheckQuestion()
 		{
 			foreach (int nchar in this.arQuestion)
 			{
@@ -450,6 +449,6 @@ namespace QuizGameBase
 
 			return false;
 		}
-		#endregion private bool CheckEmpty()
+		#endregion private bool CheckQuestion()
 	}
 }

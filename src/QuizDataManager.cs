@@ -101,11 +101,11 @@ namespace QuizGameBase
 			Random rnd = new Random();
 			QuizData qdatRet = new QuizData();
 
-			// The loop keeps drawing until an entry with blEmpty set comes up. With no such entry
+			// The loop keeps drawing until an entry with HasQuestion set comes up. With no such entry
 			// (or no entry at all) it doesn't run: the empty QuizData comes back with -1.
 			bool blAnyQuestion = false;
-			foreach (QuizData qdat in this.alistQuiz) blAnyQuestion |= qdat.blEmpty;
-			while(blAnyQuestion && qdatRet.blEmpty==false)
+			foreach (QuizData qdat in this.alistQuiz) blAnyQuestion |= qdat.HasQuestion;
+			while(blAnyQuestion && qdatRet.HasQuestion==false)
 			{
 				int intQuizNumber = rnd.Next(alistQuiz.Count);
 

@@ -58,7 +58,7 @@ namespace QuizGame.Tests
             File.Delete(path);
 
             int number = 0;
-            Assert.False(manager.GetQuizDataAtRandom(ref number).blEmpty);
+            Assert.False(manager.GetQuizDataAtRandom(ref number).HasQuestion);
             Assert.Equal(-1, number);
         }
     }
