@@ -52,24 +52,24 @@ namespace QuizGameBase
         {
             // The 640x480 frame is built fresh on every draw in the 8-bit indexed format, and it
             // is handed back as the background, so the caller receives the finished frame.
-            Bitmap work = new Bitmap(BACK_PICTURE_WIDTH, 480, PixelFormat.Format8bppIndexed);
+            Bitmap work = new Bitmap(640, 480, PixelFormat.Format8bppIndexed);
 
             //ピクセルフォーマットが違います
             work.Palette = gpal.AppPalette;
 
             // The 640x192 background is placed at y=128, so it spans rows 128 to 319. The dialogue
             // window starting at y=320 then sits directly below it.
-            bmpBackPic.bmpCopy(work, 0, 128, 0, 0, 640, 192);
+            bmpBackPic.bmpCopy(work, 0, 128, 0, 0, BACK_PICTURE_WIDTH, BACK_PICTURE_HEIGHT);
             // The Param1 portrait goes on the right at x=464 (464+160=624), even though its field
             // is named Left. The last argument 2 is passed to the masked copy for every portrait
             // and for the click icon.
-            bmpPicStandLeft.bmpCopyMask(work, 464, 128, 0, 0, 160, 192, 2);
+            bmpPicStandLeft.bmpCopyMask(work, 464, 128, 0, 0, PIC_CHAR_WIDTH, PIC_CHAR_HEIGHT, 2);
             
             //次がなければ片側グラフのみ
             if(evNow.Param2 != 0) {
                 // The second portrait is drawn only when Param2 is non-zero. It is placed at x=16,
                 // mirroring the first portrait 16px from the left edge.
-                bmpPicStandRight.bmpCopyMask(work, 16, 128, 0, 0, 160, 192, 2);
+                bmpPicStandRight.bmpCopyMask(work, 16, 128, 0, 0, PIC_CHAR_WIDTH, PIC_CHAR_HEIGHT, 2);
             }
 
             //メッセージパーツ

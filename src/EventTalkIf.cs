@@ -74,7 +74,7 @@ namespace QuizGameBase
 		{
 			// The frame is 480 pixels high although the background strip is only 192; the strip
 			// goes in at y=128 and the windows fill the rest.
-			Bitmap bmpBack = new Bitmap(BACK_PICTURE_WIDTH,480,
+			Bitmap bmpBack = new Bitmap(640,480,
 										PixelFormat.Format8bppIndexed);
 
 			// An 8bpp indexed bitmap needs the app palette set before any copy, or the indices map

@@ -454,8 +454,7 @@ namespace QuizGameBase
             {
                 // ColorPalette is returned by Palette as a copy, so it remains usable after the
                 // bitmap is disposed.
-                ColorPalette paletteRet = bmpIn.Palette;
-                return paletteRet;
+                return bmpIn.Palette;
             }
         }
 
