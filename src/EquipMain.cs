@@ -389,7 +389,7 @@ namespace QuizGameBase
         public void DrawAtkIcon(Bitmap bmpBack, int setX, int setY)
         {
             // Palette index 2 is the transparent colour in every masked copy on this screen.
-            bmpParts.bmpCopyMask(bmpBack, setX, setY, 160, PARTS_SKILLPLATE_GLAY_Y, 32, 32, 2);
+            bmpParts.bmpCopyMask(bmpBack, setX, setY, 160, 424, 32, 32, 2);
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace QuizGameBase
         /// <param name="setY">指定Y</param>
         public void DrawSkillIcon(Bitmap bmpBack, int setX, int setY)
         {
-            bmpParts.bmpCopyMask(bmpBack, setX, setY, 192, PARTS_SKILLPLATE_GLAY_Y, 32, 32, 2);
+            bmpParts.bmpCopyMask(bmpBack, setX, setY, 192, 424, 32, 32, 2);
         }
 
         /// <summary>
@@ -411,7 +411,7 @@ namespace QuizGameBase
         /// <param name="setY">指定Y</param>
         public void DrawSkillNote(Bitmap bmpback, int setX, int setY)
         {
-            bmpParts.bmpCopyMask(bmpback, setX, setY, 224, PARTS_SKILLPLATE_GLAY_Y, 32, 32, 2);
+            bmpParts.bmpCopyMask(bmpback, setX, setY, 224, 424, 32, 32, 2);
         }
 
         /// <summary>

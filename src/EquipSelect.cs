@@ -117,7 +117,7 @@ namespace QuizGameBase
 
 		public void DrawSingleGage(Bitmap bmpBack, int backColor)
 		{
-			Rectangle start_Rect = new Rectangle(START_BAR_X, 32, 24, 416);
+			Rectangle start_Rect = new Rectangle(START_BAR_X, START_BAR_Y, SIZE_BAR_WIDTH, SIZE_BAR_HEIGHT);
 			UtilityCode.RectDraw8bitbmp(bmpBack, backColor, start_Rect);
 			int row = 0;
 			// Builds the gauge from 32-pixel strips: row 0 is the top piece, rows 1-13 the middle
@@ -204,12 +204,12 @@ namespace QuizGameBase
 
 		public void DrawAtkIcon(Bitmap bmpBack, int setX, int setY)
 		{
-			this.bmpParts.bmpCopyMask(bmpBack, setX, setY, 160, PARTS_SKILLPLATE_GLAY_Y, 32, 32, 2);
+			this.bmpParts.bmpCopyMask(bmpBack, setX, setY, 160, 424, 32, 32, 2);
 		}
 
 		public void DrawSkillIcon(Bitmap bmpBack, int setX, int setY)
 		{
-			this.bmpParts.bmpCopyMask(bmpBack, setX, setY, 192, PARTS_SKILLPLATE_GLAY_Y, 32, 32, 2);
+			this.bmpParts.bmpCopyMask(bmpBack, setX, setY, 192, 424, 32, 32, 2);
 		}
 
 		public void DrawKindIcon(Bitmap bmpBack, int setX, int setY, int kindtype)
@@ -219,7 +219,7 @@ namespace QuizGameBase
 
 		public void DrawSkillNote(Bitmap bmpback, int setX, int setY)
 		{
-			this.bmpParts.bmpCopyMask(bmpback, setX, setY, 224, PARTS_SKILLPLATE_GLAY_Y, 32, 32, 2);
+			this.bmpParts.bmpCopyMask(bmpback, setX, setY, 224, 424, 32, 32, 2);
 		}
 
 		public void DrawEquipIcon(Bitmap bmpBack, int setX, int setY)

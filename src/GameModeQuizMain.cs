@@ -1202,14 +1202,14 @@ namespace QuizGameBase
         {
             bmpParts.bmpCopyMask(bmpBack, SetX, SetY, 
                 96, 
-                PARTS_SKILLPLATE_GLAY_Y, 32, 32, 2);
+                424, 32, 32, 2);
         }
 
         protected void DrawGoldIcon(Bitmap bmpBack, int SetX, int SetY)
         {
             bmpParts.bmpCopyMask(bmpBack, SetX, SetY,
                 128,
-                PARTS_SKILLPLATE_GLAY_Y, 32, 32, 2);
+                424, 32, 32, 2);
         }
 
         protected void DrawLine(Bitmap bmpBack, int startX, int startY, int length)

@@ -358,7 +358,7 @@ namespace QuizGameBase
 				}
 				else
 				{
-					DrawDamageNumber(bmpBack, Damage, SET_DAMAGE_CHAR_X, 240, DamCount);
+					DrawDamageNumber(bmpBack, Damage, SET_DAMAGE_CHAR_X, SET_DAMAGE_CHAR_Y, DamCount);
 				}
 			}
 			else
