@@ -88,8 +88,6 @@ namespace QuizGameBase
             if (evNow.Param3 != 0)
             {
                 DrawBackWindow(work, 432, 296, 6, 2, 0, 0);
-                // The x position of the right name comes from PARTS_MAP_ICON_Y, a constant not
-                // defined in this file.
                 DrawChar(work, EventResCreator.GetEventCharName(evNow.Param3), 448, 312);
             }
 

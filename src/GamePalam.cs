@@ -409,11 +409,10 @@ namespace QuizGameBase
             // 0 through 5999 out of 10000 succeed. When it does, the start value is 90.
             if (HeroParam.ProtectKind == (int)PROTECTKIND.PROTECT_WHITECLOAK)
             {
-                // A new Random is created on each call. MAX_QUIZPOOL is used here only as the
-                // range of the roll.
+                // A new Random is created on each call.
                 Random rnd = new Random();
 
-                int Ran = rnd.Next(MAX_QUIZPOOL);
+                int Ran = rnd.Next(10000);
                 if (Ran < 6000)
                 {
                     blIsMark = true;
