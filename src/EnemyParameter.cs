@@ -245,13 +245,12 @@ namespace QuizGameBase
                 this.AttackGage[i] = new EnemyAttack();
             }
 
-            // Starting HP reuses MAX_ATTACKPOINT, so a new enemy has 100 of 100 HP until MaxHp and
-            // NowHp are set.
-            this.intNowLifePoint = MAX_ATTACKPOINT;
-            this.intMaxLifePoint = MAX_ATTACKPOINT;
-            // State counters are indexed by the BattleState value. That value must stay below 14
-            // or SetState and GetState index out of range.
-            this._State = new int[14];
+            // A new enemy has 100 of 100 HP until MaxHp and NowHp are set.
+            this.intNowLifePoint = 100;
+            this.intMaxLifePoint = 100;
+            // State counters are indexed by the BattleState value. That value must stay below
+            // STATE_MAXMIZE or SetState and GetState index out of range.
+            this._State = new int[(int)BattleState.STATE_MAXMIZE];
         }
         /// <summary>
         /// キャラクターの初期値の指定

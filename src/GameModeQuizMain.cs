@@ -31,7 +31,7 @@ namespace QuizGameBase
         protected const int SIZE_GAGE_Y = 32;
 
         protected const int SIZE_BAR_WIDTH = 24;
-        protected const int SIZE_BAR_HEIGHT = 417 - 1;
+        protected const int SIZE_BAR_HEIGHT = 416;
         protected const int START_BAR_X = 568;
         protected const int START_BAR_Y = 32;
 
@@ -79,7 +79,7 @@ namespace QuizGameBase
           new System.Drawing.Rectangle(SET_PASSWINDOWX, SET_PASSWINDOWY, 128, 64);
 
         protected const int SET_GAGEBLOCKX = 1;
-        protected const int SET_GAGEBLOCKY = 16 - 1;
+        protected const int SET_GAGEBLOCKY = 15;
         protected const int SET_GAGEWINDOWX = 512;
         protected const int SET_GAGEWINDOWY = 0;
 
@@ -443,9 +443,9 @@ namespace QuizGameBase
             // SET_GAGEBLOCKY is 15 rows of 32 pixels.
             for (int y = 0; y < SET_GAGEBLOCKY; y++)
             {
-                bmpParts.bmpCopyMask(bmpBack, SET_GAGEWINDOWX, y * SIZE_WINDOW_Y,
-                    PARTS_GAGE_STARTX, intNum * SIZE_WINDOW_Y, SIZE_GAGE_X,
-                    SIZE_WINDOW_Y, 2);
+                bmpParts.bmpCopyMask(bmpBack, SET_GAGEWINDOWX, y * SIZE_GAGE_Y,
+                    PARTS_GAGE_STARTX, intNum * SIZE_GAGE_Y, SIZE_GAGE_X,
+                    SIZE_GAGE_Y, 2);
                 // Row 0 uses the top part, rows 1 to 13 use the middle part, and row 14 uses the
                 // bottom part, because intNum steps only after rows 0 and 13.
                 if (y == 0)
@@ -466,9 +466,9 @@ namespace QuizGameBase
             // half of its 16-pixel height.
             bmpParts.bmpCopyMask(bmpBack, 
                 START_BAR_X - 24,
-                START_BAR_Y + (SIZE_BAR_HEIGHT - swrec) - (64 / 8),
-                0, 64 + 32,
-                64, 64 / 4, 2);
+                START_BAR_Y + (SIZE_BAR_HEIGHT - swrec) - 8,
+                0, 96,
+                64, 16, 2);
 
 
         }
@@ -489,9 +489,9 @@ namespace QuizGameBase
 
             for (int y = 0; y < SET_GAGEBLOCKY; y++)
             {
-                bmpParts.bmpCopyMask(bmpBack, SET_GAGEWINDOWX, y * SIZE_WINDOW_Y,
-                    PARTS_GAGE_STARTX, intNum * SIZE_WINDOW_Y, SIZE_GAGE_X,
-                    SIZE_WINDOW_Y, 2);
+                bmpParts.bmpCopyMask(bmpBack, SET_GAGEWINDOWX, y * SIZE_GAGE_Y,
+                    PARTS_GAGE_STARTX, intNum * SIZE_GAGE_Y, SIZE_GAGE_X,
+                    SIZE_GAGE_Y, 2);
                 if (y == 0)
                 {
                     intNum += 1;
