@@ -733,7 +733,7 @@ namespace QuizGameBase
     /// </summary>
     public enum PROTECTKIND
     {
-        PROTECT_WHITECLOAK = (int)Protect.Moon,
+        PROTECT_WHITECLOAK = Protect.Moon,
     }
     /// <summary>
     /// 装備アイテムスロットの印情報

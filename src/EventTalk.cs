@@ -103,7 +103,7 @@ namespace QuizGameBase
 
             // The frame is painted first and then also returned, so both the screen and the
             // caller's background hold the same bitmap.
-            grp.DrawImage((Image)work, 0, 0);
+            grp.DrawImage(work, 0, 0);
             background = work;
         }
 

@@ -335,7 +335,7 @@ namespace QuizGameBase
 
             // Remaining time as a percentage of the full gauge; intMaxGage 200 and NowTime 50 give
             // 25.
-            int Per = (int)(((double)NowTime / (double)intMaxGage) * 100);
+            int Per = (int)(((double)NowTime / intMaxGage) * 100);
             
             // Marks show only once the remaining percentage has fallen to MarkStart or below.
             if (Per <= gpal.MarkStart)
@@ -1587,7 +1587,7 @@ namespace QuizGameBase
 
             Rectangle GageMaxRect = new Rectangle(
                 Left + pieceSize / 2, Top + pieceSize / 2,
-                (int)((double)line * ((double)Mastery / (double)MaxScore)), pieceSize);
+                (int)(line * ((double)Mastery / MaxScore)), pieceSize);
 
             UtilityCode.RectDraw8bitbmp(bmp, gageColor, GageMaxRect.Left,
                 GageMaxRect.Top, GageMaxRect.Width, GageMaxRect.Height);

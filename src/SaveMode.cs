@@ -65,7 +65,7 @@ public class SaveMode: FieldModeMain
 		SaveText1st = new int[]{2843, 2722, 504, 2814, 2608, 1002, 842, 3538, 301, 700, 302, 801};
 		SaveTitle = new int[]{1508, 2505, 405, 308, 2505, 1607};
 		aobjLight = new AnimeObject(new Point(PARTS_WINDOWCLICK_STARTX, 160), new Size(32, 32), 2, 5);
-		aobjLight.SetStart((int)0);
+		aobjLight.SetStart(0);
 		strYes = new int[]{600, 101};
 		strNo = new int[]{101, 101, 103};
 		// The hit areas start at the marker's x of 520 and sit level with the yes and no text at y
