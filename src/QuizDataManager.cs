@@ -101,8 +101,8 @@ namespace QuizGameBase
 			Random rnd = new Random();
 			QuizData qdatRet = new QuizData();
 
-			// The loop keeps drawing until an entry with HasQuestion set comes up. With no such entry
-			// (or no entry at all) it doesn't run: the empty QuizData comes back with -1.
+			// The loop keeps drawing until an entry with HasQuestion set comes up. With no such
+			// entry (or no entry at all) it doesn't run: the empty QuizData comes back with -1.
 			bool blAnyQuestion = false;
 			foreach (QuizData qdat in this.alistQuiz) blAnyQuestion |= qdat.HasQuestion;
 			while(blAnyQuestion && qdatRet.HasQuestion==false)
