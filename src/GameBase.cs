@@ -83,13 +83,9 @@ namespace QuizGameBase
 		/// <returns></returns>
 		protected string GetFilePath(string strGet)
 		{
-			StringBuilder st = new StringBuilder();
 			// The argument is appended with no separator, so it must begin with a backslash, as in
 			// "\\Res\\WORDS.bmp".
-			string strRoot = Path.GetDirectoryName(Application.ExecutablePath);
-			st.Append(strRoot);
-			st.Append(strGet.Replace('\\', Path.DirectorySeparatorChar));
-			return st.ToString();
+			return UtilityCode.GetFilePath(strGet);
 		}
 		#endregion protected string GetFilePath(string strGet)
 	}

@@ -436,20 +436,17 @@ namespace QuizGameBase
         private ColorPalette GetPalette()
         {
             //そもそものパレットデータを読んでみるけどロックがかかってるのは考えてなかったかも
-            StringBuilder fn = new StringBuilder();
             // The title bitmap is read from Res under the executable's folder, and only its
             // palette is kept.
-            string TempPath = Path.GetDirectoryName(Application.ExecutablePath);
-            fn.Append(TempPath);
-            fn.Append(STR_TITLE.Replace('\\', Path.DirectorySeparatorChar));
+            string fn = UtilityCode.GetFilePath(STR_TITLE);
 
-            if (!File.Exists(fn.ToString()))
+            if (!File.Exists(fn))
             {
                 return null;
             }
 
             //パレットを取得しておく
-            using (Bitmap bmpIn = new Bitmap(fn.ToString()))
+            using (Bitmap bmpIn = new Bitmap(fn))
             {
                 // ColorPalette is returned by Palette as a copy, so it remains usable after the
                 // bitmap is disposed.
